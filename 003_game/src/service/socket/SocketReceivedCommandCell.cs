@@ -30,8 +30,8 @@ namespace game.service.socket
             // several reads still parses.
             _LIST_BYTES.AddRange(bytes);
 
-            // The header is parsed only once more than 17 bytes have arrived.
-            if (_LIST_BYTES.Count > _HEAD_LENGTH)
+            // The header is parsed once all 17 header bytes have arrived.
+            if (_LIST_BYTES.Count >= _HEAD_LENGTH)
             {
                 // Parse the header only on the first pass; later calls reuse command and
                 // _DATA_LENGTH.
