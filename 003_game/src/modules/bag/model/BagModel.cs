@@ -75,7 +75,7 @@ namespace game.modules.bag.model
 
 		public void requestBagInfo()
 		{
-            
+			this.requestInitBagInfo();
 		}
         
 		/// <summary>

@@ -40,6 +40,8 @@ namespace game.modules.bag.views
 			// Shows only PackSize at first. From the first PackSize change on, it shows
 			// "equips/size".
 			this.txtSize.text = this.m_bagmodel.PackSize + string.Empty;
+			// The quality tabs that the prefab held: all, then qualities 1 to 5.
+			this.listQualities.setDataSource(new int[] { 0, 1, 2, 3, 4, 5 });
 			this.listQualities.selectedIndex = 0;
 			this.listQualities.addItemSelectedListener(this._onQualitySelected);
 			this.m_bagmodel.addDataBinding(this._onSizeChanged, "PackSize");

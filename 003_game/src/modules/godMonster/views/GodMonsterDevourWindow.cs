@@ -274,6 +274,7 @@ namespace game.modules.godMonster.views
         void onCallback(List<BagItemVO> SelectItemlist)
         {
             mEatItemList = SelectItemlist;
+            sendCommand<game.modules.godMonster.command.RefreshGodMonsterDevourItemListCommand>(SelectItemlist);
         }
 
         public override void dispose()

@@ -46,7 +46,7 @@ namespace game.modules.ghost.views.comps
 				CPetTemplateVO _cpetVO = _pDb.getCPetTemplateVO(_randomVo.petId);
 				icon.spriteName = _cpetVO.icon;
 				txtName.text = Utils.getRichColorTextByQuality(_cpetVO.name, _cpetVO.quality);
-				prof.spriteName = "prof_flag" + _cpetVO.profession;
+				prof.spriteName = "prof_flag_" + _cpetVO.profession;
 
 				m_cpetVO = _cpetVO;
 			}

@@ -153,7 +153,7 @@ namespace game.modules.palaistra.views.comp
 				
 				svo.arenaTarget = (StrucRoleAthleticRankingInfo)this.data;
 				
-				svo.battleType = EnumBattleType.ARENA;
+				svo.battleType = StartMapBattleVO.TYPE_ArenaVsBattle;
 
 				this.sendCommand<StartMapBattleCommand>(svo);
 			}
