@@ -26,9 +26,9 @@ public class SociatyListCell : WListItem
 		
 	}
 	
-	override protected void Start ()
+	override protected void Awake ()
 	{
-		base.Start();
+		base.Awake();
 		// Rotated 180 degrees about z; cell visuals depend on this and on the list's own
 		// orientation.
 		transform.localEulerAngles = new Vector3(0,0,-180);

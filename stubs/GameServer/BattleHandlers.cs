@@ -2,7 +2,7 @@
 // summary push 4504), the offline and fast-fight report (4502), the auto-fight settings (4505,
 // 4506), boss tickets and sweeps (4507, 4515), the world boss (604-610) and the battle events
 // (901-903). A fight is won when the role's level reaches the level its target needs; a won
-// stage moves the role on to the next stage.
+// stage moves the role on to the next stage, and a new highest stage is pushed (4500).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -201,7 +201,11 @@ namespace GameServer
 					var next = normalMaps().FirstOrDefault(id => id > info.GameLevel);
 					if (next != 0)
 						info.GameLevel = next;
-					info.GameMaxLevel = Math.Max(info.GameMaxLevel, info.GameLevel);
+					if (info.GameLevel > info.GameMaxLevel)
+					{
+						info.GameMaxLevel = info.GameLevel;
+						s.push(4500, new MsgGuanQiaResult { GuanQiaId = info.GameLevel, GuanQiaMaxId = info.GameMaxLevel });
+					}
 				}
 			}
 			if (req.FightType == 2) foughtArena(s, req, r);

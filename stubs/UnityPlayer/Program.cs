@@ -32,7 +32,7 @@ static class Program
         var reader = new Thread(readInput) { IsBackground = true };
         reader.Start();
 
-        new GameObject("GameMain").AddComponent(Type.GetType("game.GameMain, Game", true));
+        new GameObject("GameMain").AddComponent<game.GameMain>();
 
         var clock = Stopwatch.StartNew();
         long frame = 0;

@@ -482,6 +482,7 @@ namespace game.modules.sociaty.model
 			if (resData.Result == "TRUE")
 			{
 				PopUpTextManager.getInstance().add("退出血盟成功！");
+				requestMySociety();
 			}
 			else
 			{

@@ -55,7 +55,7 @@ namespace game.modules.battle.views.scripts
 		public void stopAndRequestNewBattle()
 		{
 			_stop();
-			_model.requestBattle();
+			_requestBattle();
 		}
 
 		public void play(MsgFightResult msg)
@@ -74,6 +74,15 @@ namespace game.modules.battle.views.scripts
 		private void _onWaitEnd(object param)
 		{
 			m_timer = null;
+			_requestBattle();
+		}
+
+		/// <summary>
+		/// The stage info held back after a boss win is asked for once that battle has been shown.
+		/// </summary>
+		private void _requestBattle()
+		{
+			_model.unlockMapInfo();
 			_model.requestBattle();
 		}
 

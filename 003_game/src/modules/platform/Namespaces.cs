@@ -1,0 +1,2 @@
+// Namespaces that the platform files import and take no type from.
+namespace game.service.consts { }

@@ -1,0 +1,169 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using game;
+using game.modules.mainModule.model;
+using game.service.socket;
+using teltabex.assistants.ui.comps;
+using teltabex.display;
+using teltabex.mvc;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The game run from its start class against the stand-in server (GameServer.exe on free ports), driven
+    /// frame by frame, with the player's taps.
+    /// </summary>
+    public static class TestGame
+    {
+        private static Process s_server;
+
+        public static int httpPort, tcpPort;
+
+        /// <summary>
+        /// A fresh server and data folder, then the game booted until the login window shows.
+        /// </summary>
+        public static void start()
+        {
+            stop();
+            httpPort = _freePort();
+            tcpPort = _freePort();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/GameServer/bin", Path.GetFileName(Path.GetDirectoryName(dir.TrimEnd('/', '\\'))), "net48/GameServer.exe"));
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" --http " + httpPort + " --tcp " + tcpPort);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            s_server = Process.Start(info);
+            Assert.StartsWith("GameServer", s_server.StandardOutput.ReadLine());
+            Environment.SetEnvironmentVariable("GAME_HTTP_HOST", "127.0.0.1:" + httpPort);
+            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+            UCGameSdk.payAnswersPaid = false;
+            boot();
+        }
+
+        /// <summary>
+        /// The game started again (same server and data folder): a new scene with the start class, until the
+        /// login window shows.
+        /// </summary>
+        public static void boot()
+        {
+            foreach (GameObject go in EngineLoop.roots)
+            {
+                UnityEngine.Object.DestroyImmediate(go);
+            }
+            MVCCharge.reset();
+            SocketSevice.Instance.dispose();
+            new GameObject("GameMain").AddComponent<GameMain>();
+            pump(() => shown("LoginWindow"));
+        }
+
+        public static void stop()
+        {
+            if (s_server != null && !s_server.HasExited)
+            {
+                s_server.Kill();
+                s_server.WaitForExit();
+            }
+            s_server = null;
+        }
+
+        /// <summary>
+        /// Runs frames until the condition holds.
+        /// </summary>
+        public static void pump(Func<bool> until, int timeoutMs = 10000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!until())
+            {
+                Assert.True(watch.ElapsedMilliseconds < timeoutMs, "timed out; dialog: " + (msgBox == null ? "none" : msgBox.txtMsg.text));
+                EngineLoop.runFrame();
+                Thread.Sleep(5);
+            }
+        }
+
+        /// <summary>
+        /// From the login window: logs in (new account: creates the role named after it) until the game is entered.
+        /// </summary>
+        public static void enterGame(string user = null, string password = "secret")
+        {
+            user = user ?? "user" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            type("LoginWindow", "txtName", user);
+            type("LoginWindow", "txtPass", password);
+            click("LoginWindow", "bnOK");
+            pump(() => shown("CreateRoleWindow") || entered);
+            if (!entered)
+            {
+                type("CreateRoleWindow", "txtName", user);
+                click("CreateRoleWindow", "BnStart");
+                pump(() => entered);
+            }
+        }
+
+        /// <summary>
+        /// EnterGameCommand has run: the role is kept and the login module is gone.
+        /// </summary>
+        public static bool entered
+        {
+            get { return MVCCharge.Instance.hasModel<MainModel>() && MVCCharge.Instance.fetchModel<MainModel>().roleInfo != null && !MVCCharge.Instance.hasView("LoginWindow"); }
+        }
+
+        public static bool shown(string view)
+        {
+            return MVCCharge.Instance.hasView(view) && MVCCharge.Instance.fetchView(view).isShow;
+        }
+
+        public static T view<T>(string view) where T : WWindow
+        {
+            return (T)MVCCharge.Instance.fetchView(view);
+        }
+
+        /// <summary>
+        /// The dialog shown, or null.
+        /// </summary>
+        public static MsgBoxUI msgBox
+        {
+            get { return MVCCharge.Instance.hasView("MsgBoxUI") ? (MsgBoxUI)MVCCharge.Instance.fetchView("MsgBoxUI") : null; }
+        }
+
+        /// <summary>
+        /// A tap on the object at the path (or of that name at any depth) in the view.
+        /// </summary>
+        public static void click(string view, string path)
+        {
+            MVCCharge.Instance.fetchView(view).getChildComponentByName<DisplayObject>(path).SendMessage("OnClick");
+        }
+
+        /// <summary>
+        /// Text typed into the input (or label) at the path in the view.
+        /// </summary>
+        public static void type(string view, string path, string text)
+        {
+            GameObject go = MVCCharge.Instance.fetchView(view).getChildObjectByName(path);
+            UIInput input = go.GetComponent<UIInput>();
+            if (input != null)
+            {
+                input.value = text;
+            }
+            else
+            {
+                go.GetComponent<UILabel>().text = text;
+            }
+        }
+
+        private static int _freePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
