@@ -10,7 +10,7 @@ namespace GameServer
 {
 	public partial class Server
 	{
-		const int FREE_EXTRACT_CD = 86400, EXTRACT_COST = 100, EXTRACT_LUCKY_EVERY = 10, UPGRADE_STONE = 500060;
+		const int FREE_EXTRACT_CD = 86400, EXTRACT_COST = 50, EXTRACT_LUCKY_EVERY = 10, UPGRADE_STONE = 500060;
 
 		// template id, FightFlg and CyLevel of the ghosts a new role starts with
 		static readonly int[,] GHOSTS_START = { { 1001, 1, 0 }, { 1002, 0, 0 }, { 1004, 0, 0 }, { 1003, 0, 1 } };

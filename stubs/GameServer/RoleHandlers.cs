@@ -27,6 +27,7 @@ namespace GameServer
 			for (int i = 0; i < ARENA_NAMES.Length; i++)
 			{
 				var fighter = new Role { id = 800001 + i, name = ARENA_NAMES[i], level = 19 - 2 * i, profession = 1 + i % 3, sex = 1 + i % 2 };
+				fighter.info.FightPower = 100 * fighter.level;
 				m_roles[fighter.id] = fighter;
 				m_arena.Add(fighter.id);
 			}
@@ -120,8 +121,8 @@ namespace GameServer
 			on<MsgGetTowerRankData>(3702, (s, req) =>
 			{
 				var r = new MsgGetTowerRankResult { Result = "TRUE" };
-				foreach (var role in m_roles.Values.OrderByDescending(x => towerOf(x).best).ThenBy(x => x.id))
-					r.RankInfo.Add(new StrucRoleFighTowerInfo { Enemy = simpleOf(role), FightTowerMax = towerOf(role).best, FightTowerRanking = r.RankInfo.Count + 1 });
+				foreach (var role in m_roles.Values.Where(x => x.tower != null && x.tower.best > 0).OrderByDescending(x => x.tower.best).ThenBy(x => x.id))
+					r.RankInfo.Add(new StrucRoleFighTowerInfo { Enemy = simpleOf(role), FightTowerMax = role.tower.best, FightTowerRanking = r.RankInfo.Count + 1 });
 				return r;
 			});
 

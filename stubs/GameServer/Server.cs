@@ -124,7 +124,7 @@ namespace GameServer
 				{
 					byte[] body = new byte[readInt(head, 9) - 4];
 					int cmd = readInt(head, 13);
-					if (!read(s.socket, body) || s.closed)
+					if (!read(s.socket, body))
 						break;
 					Func<Session, byte[], object> handler;
 					if (!m_handlers.TryGetValue(cmd, out handler))
@@ -135,7 +135,9 @@ namespace GameServer
 					object reply = null;
 					try
 					{
-						lock (m_gate) reply = handler(s, body);
+						lock (m_gate)
+							if (!s.closed)
+								reply = handler(s, body);
 					}
 					catch (Exception e)
 					{

@@ -219,8 +219,9 @@ namespace Game.Tests
         public void TheWorldBossIsEnteredFoughtRevivedAndLeft()
         {
             Assert.True(mvc.fetchModel<EventsModel>().isOpen);
+            mvc.sendCommand<OpenWindowCommand>(new WindowVO("BattleWindow", null));
             TestGame.click("BattleWindow", "bnWorldBoss");
-            TestGame.pump(() => TestGame.shown("BattleWindow") && model.WorldBossInfoData != null);
+            TestGame.pump(() => model.WorldBossInfoData != null);
             BattleWindow window = TestGame.view<BattleWindow>("BattleWindow");
             Assert.Equal("世界BOSS战中", window.txtWorldBoss.text);
             Assert.Equal("下一场挑战世界BOSS", window.txtNext.text);

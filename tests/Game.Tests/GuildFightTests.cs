@@ -19,7 +19,6 @@ namespace Game.Tests
         public GuildFightTests()
         {
             TestGame.start();
-            GuildRegTemp.register();
             TestGame.enterGame();
             GuildTests.createGuild("星辰");
             TestGame.click("SociatyWindow", "mainInfo/bnAttackCity");

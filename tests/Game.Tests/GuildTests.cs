@@ -25,7 +25,6 @@ namespace Game.Tests
         public GuildTests()
         {
             TestGame.start();
-            GuildRegTemp.register();
             TestGame.enterGame();
         }
 
@@ -107,10 +106,10 @@ namespace Game.Tests
             TestGame.click("SociatyJoinWindow", "list/item0/bnJoin");
             TestGame.pump(() => model.myRequestedSociaties.Count == 1);
             Assert.Equal(1002, model.myRequestedSociaties[0].GuildId);
-            Assert.True(cell.getChildObjectByName("bnJoin1").activeSelf, "A1");
+            Assert.True(cell.getChildObjectByName("bnJoin1").activeSelf);
             TestGame.click("SociatyJoinWindow", "list/item0/bnJoin1/bnCancel");
             TestGame.pump(() => model.myRequestedSociaties.Count == 0);
-            Assert.True(cell.getChildObjectByName("bnJoin").activeSelf, "A2");
+            Assert.True(cell.getChildObjectByName("bnJoin").activeSelf);
 
             TestGame.type("SociatyJoinWindow", "inputSearch", "1003");
             TestGame.click("SociatyJoinWindow", "bnSearch");
@@ -120,6 +119,33 @@ namespace Game.Tests
             TestGame.type("SociatyJoinWindow", "inputSearch", "999");
             TestGame.click("SociatyJoinWindow", "bnSearch");
             expectAlert("没有找到该血盟");
+        }
+
+        [Fact]
+        public void AnotherLeaderAcceptsThenPutsThePlayerOut()
+        {
+            using (OtherPlayer other = new OtherPlayer())
+            {
+                other.send(5101, new MsgCreateGuildData { CharacterId = other.id, GuildName = "远方" });
+                Assert.Equal("TRUE", other.read<MsgCreateGuildResult>(5101).Result);
+                open("SociatyWindow");
+                TestGame.click("SociatyWindow", "mainInfoOut/bnJoinSocity");
+                TestGame.type("SociatyJoinWindow", "inputSearch", "1007");
+                TestGame.click("SociatyJoinWindow", "bnSearch");
+                TestGame.pump(() => model.SearchGuildList != null);
+                TestGame.click("SociatyJoinWindow", "list/item0/bnJoin");
+                int me = other.read<MsgSyncGuildRequestResult>(5115).RequestInfo[0].ChaId;
+
+                other.send(5117, new MsgOperateJoinGuildData { CharacterId = other.id, OperateChaId = me, OperateCode = 1 });
+                SociatyWindow window = TestGame.view<SociatyWindow>("SociatyWindow");
+                TestGame.pump(() => window.mainInfo.visible);
+                Assert.Equal("远方", window.mainInfo.txtName.text);
+                Assert.False(TestGame.shown("SociatyJoinWindow"));
+
+                other.send(5108, new MsgOutGuildMemberData { CharacterId = other.id, OperateChaId = me });
+                TestGame.pump(() => window.mainInfoOut.visible);
+                Assert.Equal(0, model.societyInfo.GuildId);
+            }
         }
 
         [Fact]

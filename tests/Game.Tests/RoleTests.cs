@@ -137,6 +137,9 @@ namespace Game.Tests
             mvc.sendCommand<ShowQiangHunCommand>(roles.currentSelectedRole);
             Assert.True(TestGame.shown("SoulView"));
             Assert.Equal(main.nickName, TestGame.view<SoulView>("SoulView").txtName.text);
+            main.roleInfo.Level = 34;
+            mvc.sendCommand<ShowShenHunCommand>();
+            Assert.True(TestGame.shown("GodMonsterWindow"));
         }
 
         [Fact]
@@ -193,7 +196,7 @@ namespace Game.Tests
             PalaistraModel arena = mvc.fetchModel<PalaistraModel>();
             open("PalaistraWindow");
             PalaistraWindow window = TestGame.view<PalaistraWindow>("PalaistraWindow");
-            TestGame.pump(() => window.listEnemys.numItems == 4 && window.listEnemys.items[3].visible);
+            TestGame.pump(() => window.listEnemys.numItems == 4 && window.listEnemys.items[3].data != null && window.listEnemys.items[3].visible);
             int rank = arena.mPlayerData.AthleticRanking;
             Assert.Equal(5, arena.mPlayerData.Surplustimes);
             Assert.Equal("5", window.txtTimes.text);
@@ -216,7 +219,7 @@ namespace Game.Tests
             PalaistraModel arena = mvc.fetchModel<PalaistraModel>();
             open("PalaistraWindow");
             PalaistraWindow window = TestGame.view<PalaistraWindow>("PalaistraWindow");
-            TestGame.pump(() => window.listEnemys.numItems == 4 && window.listEnemys.items[0].visible);
+            TestGame.pump(() => window.listEnemys.numItems == 4 && window.listEnemys.items[0].data != null && window.listEnemys.items[0].visible);
             arena.mPlayerData.Surplustimes = 0;
             TestGame.click("PalaistraWindow", "listEnemys/item0/juedou");
             Assert.True(toasted("你的战斗次数已用完！"));

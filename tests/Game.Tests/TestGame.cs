@@ -24,8 +24,16 @@ namespace Game.Tests
     public static class TestGame
     {
         private static Process s_server;
+        private static string s_dataPath;
 
         public static int httpPort, tcpPort;
+
+        static TestGame()
+        {
+            // a test that leaves its server running does not outlive the test run
+            AppDomain.CurrentDomain.DomainUnload += delegate { stop(); };
+            AppDomain.CurrentDomain.ProcessExit += delegate { stop(); };
+        }
 
         /// <summary>
         /// A fresh server and data folder, then the game booted until the login window shows.
@@ -43,7 +51,8 @@ namespace Game.Tests
             s_server = Process.Start(info);
             Assert.StartsWith("GameServer", s_server.StandardOutput.ReadLine());
             Environment.SetEnvironmentVariable("GAME_HTTP_HOST", "127.0.0.1:" + httpPort);
-            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+            s_dataPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+            Application.persistentDataPath = s_dataPath;
             UCGameSdk.payAnswersPaid = false;
             boot();
         }
@@ -64,6 +73,9 @@ namespace Game.Tests
             pump(() => shown("LoginWindow"));
         }
 
+        /// <summary>
+        /// Kills the server and removes the data folder.
+        /// </summary>
         public static void stop()
         {
             if (s_server != null && !s_server.HasExited)
@@ -72,6 +84,10 @@ namespace Game.Tests
                 s_server.WaitForExit();
             }
             s_server = null;
+            if (s_dataPath != null && Directory.Exists(s_dataPath))
+            {
+                Directory.Delete(s_dataPath, true);
+            }
         }
 
         /// <summary>

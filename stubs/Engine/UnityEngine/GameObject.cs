@@ -220,6 +220,7 @@ namespace UnityEngine
 
         GameObject search(string name)
         {
+            if (!m_activeSelf) return null;
             if (m_name == name) return this;
             foreach (Transform child in m_transform.m_children.ToArray())
             {

@@ -18,14 +18,16 @@ namespace game.modules.battle.views
 		public UILabel txtWorldBoss;
 		private BattleModel m_model;
 
+		protected override void Awake()
+		{
+			base.Awake();
+			m_model = mvcCharge.fetchModel<BattleModel>();
+			m_model.addDataBinding(_onWorldBoss, "SyncWorldBossStatus");
+		}
+
 		public override void show(object param = null)
 		{
 			base.show(param);
-			if (m_model == null)
-			{
-				m_model = mvcCharge.fetchModel<BattleModel>();
-				m_model.addDataBinding(_onWorldBoss, "SyncWorldBossStatus");
-			}
 			refresh();
 		}
 
@@ -71,8 +73,7 @@ namespace game.modules.battle.views
 
 		public override void dispose()
 		{
-			if (m_model != null)
-				m_model.removeDataBinding(_onWorldBoss, "SyncWorldBossStatus");
+			m_model.removeDataBinding(_onWorldBoss, "SyncWorldBossStatus");
 			base.dispose();
 		}
 	}
