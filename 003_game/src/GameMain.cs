@@ -86,6 +86,8 @@ namespace game
             mvc.registerView("SociatyFightWindow", typeof(SociatyFightWindow));
             mvc.registerView("SociatyGameScheduleWindow", typeof(SociatyGameScheduleWindow));
 
+            mvc.registerPart("GodMonsterWindow/mijing", typeof(MiJingView));
+
             mvc.registerListItem("LoginServerListWindow/listServers", typeof(LoginServerItem));
             mvc.registerListItem("BagWindow/listItems", typeof(BagItemCell));
             mvc.registerListItem("BagWindow/listQualities", typeof(BagQualityItem));

@@ -13,6 +13,7 @@ namespace GameServer
 	public partial class Server
 	{
 		const int ARENA_TIMES = 5, ARENA_SHOWN = 4, ARENA_WIN_POINT = 10, ARENA_LOSE_POINT = 2;
+		// a skill's next level costs SKILL_COST coin times its level
 		const int TOWER_POWER = 100, SKILL_COST = 1000;
 		// the role level at which its skills 1 to 4 open
 		static readonly int[] SKILL_LEVELS = { 1, 10, 20, 35 };

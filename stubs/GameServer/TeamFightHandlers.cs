@@ -1,6 +1,7 @@
 // Stand-in for the game server's team dungeon (dragon city): the tries and stages fought (4509),
-// the roles to team up with (4510) and the reset of the tries (4511). The tries are VIP teamFight
-// plus system config 73; below that, one comes back each hour from the recovery start.
+// the roles to team up with (4510) and the reset of the tries (4511; the stages keep their counts).
+// The tries are VIP teamFight plus system config 73; below that, one comes back each hour from the
+// recovery start.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,7 +45,6 @@ namespace GameServer
 				else
 					return new MsgResetTeamFightResult { Result = "FALSE", ResultMsg = t.reset > 0 ? "元宝不足" : "重置次数已用完" };
 				t.residue = teamMax(s.role);
-				t.stages.Clear();
 				return new MsgResetTeamFightResult { Result = "TRUE", TeamFightResidue = t.residue, TeamResetFreeResidue = t.resetFree, TeamResetResidue = t.reset };
 			});
 		}

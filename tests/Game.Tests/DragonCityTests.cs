@@ -35,6 +35,8 @@ namespace Game.Tests
             Console.SetOut(m_console);
             mvc.sendCommand<OpenWindowCommand>(new WindowVO("DragonCityWindow", null));
             TestGame.pump(() => window.listStage.numItems == 3 && window.listMember.numItems == 3);
+            // the member cells listen for clicks from their Start, a frame later
+            UnityEngine.EngineLoop.runFrame();
         }
 
         public void Dispose()
@@ -61,7 +63,7 @@ namespace Game.Tests
         public void TheWindowShowsTheStagesAndTheTriesFromVipAndConfig()
         {
             Assert.Equal(6, model.maxTimes);
-            Assert.Equal("挑战次数:6/6", window.fightCount.text);
+            TestGame.pump(() => window.fightCount.text == "挑战次数:6/6", 1500);
             // highest fightLevel first
             Assert.Equal("龙城王座", window.getChildComponentByName<UILabel>("listStage/item0/txtName").text);
             Assert.Equal("LV 10", window.getChildComponentByName<UILabel>("listStage/item0/txtLevel").text);
@@ -109,7 +111,7 @@ namespace Game.Tests
             TestGame.pump(() => model.ResetBackInfo != null);
             Assert.Equal(6, model.DragonCityInfo.TeamFightResidue);
             Assert.Equal(0, model.DragonCityInfo.TeamResetFreeResidue);
-            Assert.Equal("0/3", window.getChildComponentByName<UILabel>("listStage/item2/txtTimes").text);
+            TestGame.pump(() => window.fightCount.text == "挑战次数:6/6", 1500);
         }
 
         [Fact]

@@ -190,14 +190,24 @@ namespace Game.Tests
             Assert.EndsWith(main.nickName, first.txtName.text);
         }
 
-        [Fact]
-        public void ChallengingAnArenaOpponentSpendsATryAndTakesItsRank()
+        /// <summary>
+        /// The arena of a new role, ranked after the arena's own ten fighters: the four ranked
+        /// right above it.
+        /// </summary>
+        private static PalaistraWindow openArena()
         {
-            PalaistraModel arena = mvc.fetchModel<PalaistraModel>();
             open("PalaistraWindow");
             PalaistraWindow window = TestGame.view<PalaistraWindow>("PalaistraWindow");
             TestGame.pump(() => window.listEnemys.numItems == 4 && window.listEnemys.items[3].data != null && window.listEnemys.items[3].visible);
-            int rank = arena.mPlayerData.AthleticRanking;
+            return window;
+        }
+
+        [Fact]
+        public void ChallengingAnArenaOpponentSpendsATryAndTakesItsRank()
+        {
+            PalaistraWindow window = openArena();
+            PalaistraModel arena = mvc.fetchModel<PalaistraModel>();
+            Assert.Equal(11, arena.mPlayerData.AthleticRanking);
             Assert.Equal(5, arena.mPlayerData.Surplustimes);
             Assert.Equal("5", window.txtTimes.text);
 
@@ -209,17 +219,15 @@ namespace Game.Tests
             TestGame.click("PalaistraWindow", "listEnemys/item3/juedou");
             Assert.Equal(rival.Id, mvc.fetchModel<BattleModel>().getNextMap().arenaTarget.Enemy.Id);
             TestGame.pump(() => arena.mPlayerData.Surplustimes == 4);
-            Assert.Equal(rank - 1, arena.mPlayerData.AthleticRanking);
+            Assert.Equal(10, arena.mPlayerData.AthleticRanking);
             TestGame.pump(() => main.arenaPoint == 10);
         }
 
         [Fact]
         public void NoArenaTriesLeftRefusesTheChallenge()
         {
+            openArena();
             PalaistraModel arena = mvc.fetchModel<PalaistraModel>();
-            open("PalaistraWindow");
-            PalaistraWindow window = TestGame.view<PalaistraWindow>("PalaistraWindow");
-            TestGame.pump(() => window.listEnemys.numItems == 4 && window.listEnemys.items[0].data != null && window.listEnemys.items[0].visible);
             arena.mPlayerData.Surplustimes = 0;
             TestGame.click("PalaistraWindow", "listEnemys/item0/juedou");
             Assert.True(toasted("你的战斗次数已用完！"));

@@ -19,6 +19,7 @@ namespace teltabex.mvc
         private Dictionary<string, Type> m_viewClasses = new Dictionary<string, Type>();
         private Dictionary<string, WWindow> m_views = new Dictionary<string, WWindow>();
         private Dictionary<string, Type> m_itemClasses = new Dictionary<string, Type>();
+        private Dictionary<string, Type> m_partClasses = new Dictionary<string, Type>();
         private List<IWSingleton> m_singletons = new List<IWSingleton>();
 
         public static MVCCharge Instance
@@ -77,6 +78,15 @@ namespace teltabex.mvc
             m_itemClasses[listPath] = itemClass;
         }
 
+        /// <summary>
+        /// The component class that a view's prefab holds on one of its parts, by the part's path under its
+        /// window, e.g. "GodMonsterWindow/mijing"; it is there before the view wakes.
+        /// </summary>
+        public void registerPart(string partPath, Type partClass)
+        {
+            m_partClasses[partPath] = partClass;
+        }
+
         internal Type getListItemClass(string listPath)
         {
             Type itemClass;
@@ -100,6 +110,13 @@ namespace teltabex.mvc
                 return null;
             }
             GameObject go = new GameObject(viewName);
+            foreach (KeyValuePair<string, Type> part in m_partClasses)
+            {
+                if (part.Key.StartsWith(viewName + "/"))
+                {
+                    go.transform.Find(part.Key.Substring(viewName.Length + 1)).gameObject.AddComponent(part.Value);
+                }
+            }
             view = (WWindow)go.AddComponent(viewClass);
             go.SetActive(false);
             m_views[viewName] = view;
