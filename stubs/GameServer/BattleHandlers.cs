@@ -134,7 +134,8 @@ namespace GameServer
 		/// <summary>
 		/// One fight of the role against the target of its type. The level the target needs: a
 		/// stage's needLevel (a stage's boss one more), the rival's level, the team's stage level
-		/// against the team's mean level; the world boss is won by the hit that ends it.
+		/// against the team's mean level; the world boss (a hit of 100 a level, a tenth more a cheer)
+		/// is won by the hit that ends it.
 		/// </summary>
 		MsgFightResult fight(Session s, MsgFightData req)
 		{

@@ -17,21 +17,12 @@ namespace GameServer
 		const int TOWER_POWER = 100, SKILL_COST = 1000;
 		// the role level at which its skills 1 to 4 open
 		static readonly int[] SKILL_LEVELS = { 1, 10, 20, 35 };
-		// the arena's own fighters, ranked 1 to 10 before any player: level 19 down to 1
-		static readonly string[] ARENA_NAMES = { "霸刀", "流云", "追风", "破军", "惊雷", "孤鸿", "残月", "飞羽", "寒霜", "烈焰" };
 
 		// role ids by arena rank, the first ranked 1; a role joins at the end when first seen
 		readonly List<int> m_arena = new List<int>();
 
 		void registerRole()
 		{
-			for (int i = 0; i < ARENA_NAMES.Length; i++)
-			{
-				var fighter = new Role { id = 800001 + i, name = ARENA_NAMES[i], level = 19 - 2 * i, profession = 1 + i % 3, sex = 1 + i % 2 };
-				fighter.info.FightPower = 100 * fighter.level;
-				m_roles[fighter.id] = fighter;
-				m_arena.Add(fighter.id);
-			}
 			on<MsgGetRolesInfoData>(105, (s, req) =>
 			{
 				syncPower(s);

@@ -191,11 +191,16 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The arena of a new role, ranked after the arena's own ten fighters: the four ranked
-        /// right above it.
+        /// The arena of a fifth role, after the role of this test and three more: its four
+        /// opponents, ranked 1 to 4 in the order the roles were made.
         /// </summary>
         private static PalaistraWindow openArena()
         {
+            for (int i = 0; i < 4; i++)
+            {
+                TestGame.boot();
+                TestGame.enterGame();
+            }
             open("PalaistraWindow");
             PalaistraWindow window = TestGame.view<PalaistraWindow>("PalaistraWindow");
             TestGame.pump(() => window.listEnemys.numItems == 4 && window.listEnemys.items[3].data != null && window.listEnemys.items[3].visible);
@@ -207,7 +212,7 @@ namespace Game.Tests
         {
             PalaistraWindow window = openArena();
             PalaistraModel arena = mvc.fetchModel<PalaistraModel>();
-            Assert.Equal(11, arena.mPlayerData.AthleticRanking);
+            Assert.Equal(5, arena.mPlayerData.AthleticRanking);
             Assert.Equal(5, arena.mPlayerData.Surplustimes);
             Assert.Equal("5", window.txtTimes.text);
 
@@ -219,7 +224,7 @@ namespace Game.Tests
             TestGame.click("PalaistraWindow", "listEnemys/item3/juedou");
             Assert.Equal(rival.Id, mvc.fetchModel<BattleModel>().getNextMap().arenaTarget.Enemy.Id);
             TestGame.pump(() => arena.mPlayerData.Surplustimes == 4);
-            Assert.Equal(10, arena.mPlayerData.AthleticRanking);
+            Assert.Equal(4, arena.mPlayerData.AthleticRanking);
             TestGame.pump(() => main.arenaPoint == 10);
         }
 
