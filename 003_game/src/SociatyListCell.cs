@@ -26,9 +26,9 @@ public class SociatyListCell : WListItem
 		
 	}
 	
-	override protected void Awake ()
+	override protected void Start ()
 	{
-		base.Awake();
+		base.Start();
 		// Rotated 180 degrees about z; cell visuals depend on this and on the list's own
 		// orientation.
 		transform.localEulerAngles = new Vector3(0,0,-180);

@@ -25,7 +25,6 @@ namespace Game.Tests
         public DigMineTests()
         {
             TestGame.start();
-            DigMineRegTemp.register();
             TestGame.enterGame();
         }
 

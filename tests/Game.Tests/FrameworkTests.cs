@@ -166,6 +166,9 @@ namespace Game.Tests
             view.list.setArrangeMethod(-80, true);
             view.list.setDataSource(new ArrayList { "a", "b", "c" });
             Assert.Equal(3, view.list.numItems);
+            Assert.Equal(-1, view.list.selectedIndex);
+            EngineLoop.runFrame();
+            EngineLoop.runFrame();
             Assert.Equal(-160f, ((TestItem)view.list.items[2]).yWhenDrawn);
             Assert.Equal(1, view.list.selectedIndex);
             Assert.Equal("b", view.list.selection.data);

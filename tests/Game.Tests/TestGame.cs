@@ -102,6 +102,16 @@ namespace Game.Tests
                 EngineLoop.runFrame();
                 Thread.Sleep(5);
             }
+            frames();
+        }
+
+        /// <summary>
+        /// The frames a player sees before the next tap or look: rows made anew draw after their Start.
+        /// </summary>
+        public static void frames()
+        {
+            EngineLoop.runFrame();
+            EngineLoop.runFrame();
         }
 
         /// <summary>
@@ -137,6 +147,7 @@ namespace Game.Tests
 
         public static T view<T>(string view) where T : WWindow
         {
+            frames();
             return (T)MVCCharge.Instance.fetchView(view);
         }
 
@@ -153,6 +164,7 @@ namespace Game.Tests
         /// </summary>
         public static void click(string view, string path)
         {
+            frames();
             MVCCharge.Instance.fetchView(view).getChildComponentByName<DisplayObject>(path).SendMessage("OnClick");
         }
 

@@ -4,8 +4,8 @@ using teltabex.mvc;
 namespace teltabex.assistants.ui.comps
 {
     /// <summary>
-    /// One row of a WList. The list places it, then sets data, which draws it through _updateUI. A click
-    /// on it selects it.
+    /// One row of a WList. The list places it, then sets data, which draws it through _updateUI; a row made
+    /// anew draws once its own Start has run, as its children are looked up there. A click on it selects it.
     /// </summary>
     public class WListItem : WComponent
     {
@@ -13,6 +13,8 @@ namespace teltabex.assistants.ui.comps
         internal int m_index;
         private object m_data;
         private bool m_selected;
+        private bool m_started;
+        private bool m_hasData;
 
         public WListItem()
         {
@@ -24,7 +26,26 @@ namespace teltabex.assistants.ui.comps
             set
             {
                 m_data = value;
-                _updateUI(value);
+                m_hasData = true;
+                if (m_started)
+                {
+                    _updateUI(value);
+                }
+            }
+        }
+
+        protected override void Start()
+        {
+            base.Start();
+            _callLater(_drawAfterStart);
+        }
+
+        private void _drawAfterStart(object objParam)
+        {
+            m_started = true;
+            if (m_hasData)
+            {
+                _updateUI(m_data);
             }
         }
 
