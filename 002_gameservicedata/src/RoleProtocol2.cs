@@ -181,9 +181,6 @@ namespace game.service.data
         private string _Result = "";
         [ProtoMember(1, IsRequired = false, Name = @"Result", DataFormat = DataFormat.Default), DefaultValue("")]
         public string Result { get { return _Result; } set { _Result = value; } }
-        private string _ResultMsg = "";
-        [ProtoMember(2, IsRequired = false, Name = @"ResultMsg", DataFormat = DataFormat.Default), DefaultValue("")]
-        public string ResultMsg { get { return _ResultMsg; } set { _ResultMsg = value; } }
         private int _AthleticRanking = default(int);
         [ProtoMember(3, IsRequired = false, Name = @"AthleticRanking", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int AthleticRanking { get { return _AthleticRanking; } set { _AthleticRanking = value; } }

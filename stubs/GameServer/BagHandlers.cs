@@ -44,7 +44,7 @@ namespace GameServer
 					takeFromBag(bag, it, si.ItemCount, changed, removed);
 				}
 				s.role.info.Coin += coin;
-				s.push(109, new MsgSyncRoleCoinResult { Coin = s.role.info.Coin });
+				syncCoin(s);
 				pushBag(s, removed, changed, null);
 				return new MsgSellItemResult { Result = "TRUE", Coin = coin };
 			});
@@ -59,7 +59,7 @@ namespace GameServer
 				else
 				{
 					s.role.info.YuanBao -= BAG_EXT_COST;
-					s.push(110, new MsgSyncRoleGoldResult { Gold = s.role.info.YuanBao });
+					syncGold(s);
 					bag.size = Math.Min(bag.size + BAG_EXT_SIZE, BAG_MAX_SIZE);
 					r.Result = "TRUE";
 				}
@@ -94,10 +94,7 @@ namespace GameServer
 					r.ResultInfo = "装备无法使用";
 					return r;
 				}
-				int owner = req.EquipType == 1 ? 0 : req.PetId;
-				List<SturctItemInfo> worn;
-				if (!bag.worn.TryGetValue(owner, out worn))
-					bag.worn[owner] = worn = new List<SturctItemInfo>();
+				var worn = wornOf(s.role, req.EquipType == 1 ? 0 : req.PetId);
 				var old = worn.Find(x => x.Position == req.EquipPosition);
 				if (old != null)
 				{
@@ -117,7 +114,7 @@ namespace GameServer
 				r.LootInfo.Add(loot);
 				takeFromBag(bag, it, req.ItemCount, changed, removed);
 				s.role.info.Coin += loot.Coin;
-				s.push(109, new MsgSyncRoleCoinResult { Coin = s.role.info.Coin });
+				syncCoin(s);
 			}
 			pushBag(s, removed, changed, added);
 			r.Result = "TRUE";

@@ -258,9 +258,9 @@ namespace GameServer
 				info.MaxExp = maxExp(++info.Level);
 				s.push(112, new MsgSyncRoleLevelResult { Result = "TRUE", Level = info.Level });
 			}
-			s.push(108, new MsgSyncRoleExpResult { Exp = info.Exp, MaxExp = info.MaxExp });
+			syncExp(s);
 			info.Coin += coin;
-			s.push(109, new MsgSyncRoleCoinResult { Coin = info.Coin });
+			syncCoin(s);
 		}
 
 		List<int> normalMaps()

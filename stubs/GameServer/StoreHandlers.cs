@@ -36,11 +36,20 @@ namespace GameServer
 					return r;
 				}
 				if (g.MoneyType == 1)
-					s.push(110, new MsgSyncRoleGoldResult { Gold = info.YuanBao -= g.Price });
+				{
+					info.YuanBao -= g.Price;
+					syncGold(s);
+				}
 				else if (g.MoneyType == 2)
-					s.push(109, new MsgSyncRoleCoinResult { Coin = info.Coin -= g.Price });
+				{
+					info.Coin -= g.Price;
+					syncCoin(s);
+				}
 				else
-					s.push(118, new MsgSyncPetSoulResult { PetSoul = info.PetSoul -= g.Price });
+				{
+					info.PetSoul -= g.Price;
+					syncPetSoul(s);
+				}
 				g.RemainCounts--;
 				giveItem(s, g.ItemTempletId, g.Counts);
 				r.Result = "TRUE";

@@ -28,7 +28,7 @@ namespace GameServer
 			{
 				var r = new MsgRefreshTeamMemberResult { Result = "TRUE" };
 				foreach (var mate in m_roles.Values.Where(x => x.id != s.role.id).OrderBy(x => Guid.NewGuid()).Take(TEAM_MATES_SHOWN))
-					r.Teams.Add(new StructRoleSimpleInfo { Id = mate.id, Level = mate.info.Level, RoleName = mate.name, FightPower = mate.info.FightPower, Profession = mate.profession, Sex = mate.sex });
+					r.Teams.Add(simpleOf(mate));
 				return r;
 			});
 			on<MsgResetTeamFightData>(4511, (s, req) =>
@@ -40,7 +40,8 @@ namespace GameServer
 				else if (t.reset > 0 && info.YuanBao >= TEAM_RESET_COST)
 				{
 					t.reset--;
-					s.push(110, new MsgSyncRoleGoldResult { Gold = info.YuanBao -= TEAM_RESET_COST });
+					info.YuanBao -= TEAM_RESET_COST;
+					syncGold(s);
 				}
 				else
 					return new MsgResetTeamFightResult { Result = "FALSE", ResultMsg = t.reset > 0 ? "元宝不足" : "重置次数已用完" };

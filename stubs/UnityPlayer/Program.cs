@@ -5,6 +5,7 @@
 //   type VIEW PATH TEXT      text typed into the input (or label) at PATH
 //   open VIEW                what a main screen button wired in a prefab does: OpenWindowCommand with VIEW
 //   screen                   the renderer's stand-in: every shown view with its labels, sprites, inputs and toggles
+//   back                     the device's back key, held for one frame (Input.GetKey(KeyCode.Escape))
 //   quit
 // It exits a second after quit, after Application.Quit, or after standard input ends.
 using System;
@@ -76,6 +77,7 @@ static class Program
                     MVCCharge.Instance.sendCommand<OpenWindowCommand>(new WindowVO(words[1], null));
                     break;
                 case "screen": screen(); break;
+                case "back": Input.setKey(KeyCode.Escape, true); EngineLoop.runFrame(); Input.setKey(KeyCode.Escape, false); break;
                 case "quit": break;
                 default: throw new CommandError("unknown command " + words[0]);
             }

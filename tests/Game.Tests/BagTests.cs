@@ -10,7 +10,9 @@ using game.modules.store.model;
 using game.modules.store.views;
 using game.service.data;
 using game.service.socket;
+using teltabex.commands;
 using teltabex.mvc;
+using teltabex.vo;
 using Xunit;
 
 namespace Game.Tests
@@ -176,12 +178,13 @@ namespace Game.Tests
         public void BuyingInAShopPaysAndFillsTheBag()
         {
             StoreModel store = mvc.fetchModel<StoreModel>();
-            store.requset_MsgShopData(5);
+            // the guild's shop button opens it so
+            mvc.sendCommand<OpenWindowCommand>(new WindowVO("StoreWindow", 5));
             TestGame.pump(() => store.shopInfo != null);
             StructShopItemInfo coinBags = store.shopInfo.ShopItemInfo.First(g => g.ItemTempletId == 510001);
             int coin = main.coin;
 
-            store.requset_MsgShopBuyData(5, coinBags.Id);
+            TestGame.click("StoreWindow", "listGoods/item" + store.shopInfo.ShopItemInfo.IndexOf(coinBags) + "/bnBuy");
             TestGame.pump(() => toasted("购买成功") && bag.getItemCounts(510001) == 6 && main.coin == coin - coinBags.Price);
             TestGame.pump(() => store.shopInfo.ShopItemInfo.First(g => g.Id == coinBags.Id).RemainCounts == coinBags.RemainCounts - 1);
         }

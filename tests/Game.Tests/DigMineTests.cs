@@ -160,6 +160,8 @@ namespace Game.Tests
             TestGame.pump(() => window.listHarvest.numItems == 1);
 
             Assert.Equal(Utils.getRichColorTextByQuality("银矿石x6", 3), ((DigMineHarvestItem)window.listHarvest.items[0]).txtName.text);
+            // the bag is fetched again after the bomb
+            TestGame.pump(() => bag.getItemCounts(520003) > 0);
             Assert.Equal(0, bag.getItemCounts(530002));
             Assert.Equal(6, bag.getItemCounts(520003));
             Assert.Equal("x0", big.mCout.text);

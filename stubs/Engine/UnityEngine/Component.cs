@@ -1,7 +1,5 @@
 // Stand-in for UnityEngine.Component, Behaviour and MonoBehaviour: the parts attached to a GameObject.
 // MonoBehaviour's Awake, Start, Update and OnDestroy are called by GameObject and EngineLoop.
-using System;
-
 namespace UnityEngine
 {
     public abstract class Component : Object
@@ -13,10 +11,6 @@ namespace UnityEngine
         public Transform transform { get { return m_gameObject.transform; } }
 
         public T GetComponent<T>() { return m_gameObject.GetComponent<T>(); }
-
-        public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
-
-        public T[] GetComponents<T>() { return m_gameObject.GetComponents<T>(); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
 

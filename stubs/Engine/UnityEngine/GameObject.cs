@@ -20,10 +20,6 @@ namespace UnityEngine
         static readonly List<Type> s_filling = new List<Type>();
         const int MaxPrefabDepth = 8;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name) : this(name, false)
         {
         }
@@ -38,8 +34,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return m_transform; } }
-
-        public GameObject gameObject { get { return this; } }
 
         public bool activeSelf { get { return m_activeSelf; } }
 
@@ -202,12 +196,9 @@ namespace UnityEngine
             }
         }
 
-        // Depth first over every live object; "a/b" looks up b under the object a. One never made is made
-        // blank as a root.
+        // Depth first over every live object; one never made is made blank as a root.
         public static GameObject Find(string name)
         {
-            int slash = name.IndexOf('/');
-            if (slash >= 0) return Find(name.Substring(0, slash)).transform.Find(name.Substring(slash + 1)).gameObject;
             foreach (GameObject root in EngineLoop.s_roots.ToArray())
             {
                 GameObject found = root.search(name);

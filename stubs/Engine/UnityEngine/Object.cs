@@ -34,23 +34,12 @@ namespace UnityEngine
             m_destroyed = true;
         }
 
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            return (T)Instantiate((Object)original);
-        }
-
         // A copy of the whole object tree, as a new root: public and [SerializeField] fields are copied,
         // references into the copied tree point at the copies; Awake runs on the copies.
         public static Object Instantiate(Object original)
         {
             Component comp = original as Component;
-            GameObject src = !ReferenceEquals(comp, null) ? comp.gameObject : original as GameObject;
-            if (ReferenceEquals(src, null))
-            {
-                Object copy = (Object)original.MemberwiseClone();
-                copy.m_name = original.m_name + "(Clone)";
-                return copy;
-            }
+            GameObject src = !ReferenceEquals(comp, null) ? comp.gameObject : (GameObject)original;
             var map = new Dictionary<Object, Object>();
             GameObject root = cloneTree(src, null, map);
             root.m_name = src.m_name + "(Clone)";

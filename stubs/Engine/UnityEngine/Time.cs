@@ -17,8 +17,6 @@ namespace UnityEngine
 
         public static float timeScale { get; set; } = 1f;
 
-        public static int frameCount { get; private set; }
-
         public static float realtimeSinceStartup { get { return (float)s_clock.Elapsed.TotalSeconds; } }
 
         internal static void nextFrame()
@@ -27,7 +25,6 @@ namespace UnityEngine
             deltaTime = (float)Math.Min(now - s_lastFrame, 1.0 / 3) * timeScale;
             s_lastFrame = now;
             time += deltaTime;
-            frameCount++;
         }
     }
 }

@@ -1,11 +1,10 @@
 // Stand-in for UnityEngine.Transform: the object tree with local position, scale and rotation.
 // Find("a/b/c") makes a child that was never made blank on first lookup, so it never returns null.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform m_parent;
         internal readonly List<Transform> m_children = new List<Transform>();
@@ -16,10 +15,10 @@ namespace UnityEngine
 
         public Vector3 localEulerAngles { get; set; }
 
+
         public Transform parent
         {
             get { return m_parent; }
-            set { SetParent(value); }
         }
 
         public int childCount { get { return m_children.Count; } }
@@ -27,11 +26,6 @@ namespace UnityEngine
         public Transform GetChild(int index)
         {
             return m_children[index];
-        }
-
-        public void SetParent(Transform parent)
-        {
-            SetParent(parent, true);
         }
 
         // No world space here: the local values stay either way.
@@ -71,11 +65,6 @@ namespace UnityEngine
                 if (c.gameObject.m_name == name) return c.gameObject;
             }
             return null;
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return m_children.ToArray().GetEnumerator();
         }
     }
 }

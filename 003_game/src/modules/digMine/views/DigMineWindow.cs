@@ -1,4 +1,5 @@
 using System.Collections;
+using game.modules.bag.model;
 using game.modules.digMine.model;
 using game.modules.digMine.model.vo;
 using game.modules.digMine.views.coms;
@@ -59,15 +60,17 @@ namespace game.modules.digMine.views
 		}
 
 		/// <summary>
-		/// Shows what was brought up; the bomb counts are read again since the bag has changed.
+		/// Shows what was brought up; the bomb counts are drawn again from the bag the server's pushes have
+		/// changed, and the bag is fetched again once (each fetch rebuilds it, so two at once would clash).
 		/// </summary>
 		private void _onHarvest(object objData)
 		{
 			listHarvest.setDataSource((IList)objData);
 			foreach (WListItem item in listBombs.items)
 			{
-				((DigMineZhanDanCell)item).SetZhaDanCout();
+				item.data = item.data;
 			}
+			mvcCharge.fetchModel<BagModel>().requestBagInfo();
 		}
 
 		public override void dispose()

@@ -25,7 +25,7 @@ namespace game.modules.roleModule.model
 		public const int EQUIP_POSITIONS = 10;
 
 		/// <summary>
-		/// The role first, then its ghosts; bound as "allRoles".
+		/// The role first, then its ghosts.
 		/// </summary>
 		public List<RoleListVO> allRoles = new List<RoleListVO>();
 		/// <summary>
@@ -101,7 +101,6 @@ namespace game.modules.roleModule.model
 				currentSelectedRole = allRoles[0];
 			}
 			checkBetterEquips();
-			updateBinding("allRoles");
 			sendCommand<RefreshRoleInfoCommand>(currentSelectedRole);
 		}
 

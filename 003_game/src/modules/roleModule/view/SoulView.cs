@@ -13,17 +13,6 @@ namespace game.modules.roleModule.view
 		public UILabel txtName;
 		public UILabel txtCyLevel;
 
-		/// <summary>
-		/// The page shown, from show's param.
-		/// </summary>
-		public int soulType;
-
-		public override void show(object param = null)
-		{
-			base.show(param);
-			soulType = (int)param;
-		}
-
 		public void setData(RoleListVO vo)
 		{
 			txtName.text = vo.info.RoleName;

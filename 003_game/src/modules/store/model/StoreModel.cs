@@ -1,6 +1,5 @@
 namespace game.modules.store.model
 {
-	using System.Collections.Generic;
 	using game.common.model;
 	using game.modules.config.models;
 	using game.modules.config.models.dbvo;

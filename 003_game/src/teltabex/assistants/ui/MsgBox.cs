@@ -40,7 +40,7 @@ namespace teltabex.assistants.ui
             go.SetActive(false);
             ui.init(msg, title, callback, param, bAsk);
             m_queue.Enqueue(ui);
-            _showNext();
+            showNext();
             return ui;
         }
 
@@ -53,11 +53,6 @@ namespace teltabex.assistants.ui
         }
 
         internal static void showNext()
-        {
-            _showNext();
-        }
-
-        private static void _showNext()
         {
             if (m_shown != null || m_queue.Count == 0)
             {
