@@ -24,7 +24,7 @@ namespace Game.Tests
     [Collection("Engine")]
     public class BagTests : IDisposable
     {
-        private readonly StringWriter m_console = new StringWriter();
+        private readonly StringWriter m_console = new ConsoleLog();
         private readonly TextWriter m_out = Console.Out;
 
         public BagTests()

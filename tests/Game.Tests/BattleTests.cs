@@ -24,7 +24,7 @@ namespace Game.Tests
     [Collection("Engine")]
     public class BattleTests : IDisposable
     {
-        private readonly StringWriter m_console = new StringWriter();
+        private readonly StringWriter m_console = new ConsoleLog();
         private readonly TextWriter m_out = Console.Out;
 
         public BattleTests()

@@ -25,7 +25,7 @@ namespace Game.Tests
     [Collection("Engine")]
     public class GodMonsterTests : IDisposable
     {
-        private readonly StringWriter m_console = new StringWriter();
+        private readonly StringWriter m_console = new ConsoleLog();
         private readonly TextWriter m_out = Console.Out;
 
         public GodMonsterTests()

@@ -26,7 +26,7 @@ namespace Game.Tests
     [Collection("Engine")]
     public class MainTests : IDisposable
     {
-        private readonly StringWriter m_console = new StringWriter();
+        private readonly StringWriter m_console = new ConsoleLog();
         private readonly TextWriter m_out = Console.Out;
         private readonly int m_enteredAt;
 

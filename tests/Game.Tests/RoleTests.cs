@@ -33,7 +33,7 @@ namespace Game.Tests
     [Collection("Engine")]
     public class RoleTests : IDisposable
     {
-        private readonly StringWriter m_console = new StringWriter();
+        private readonly StringWriter m_console = new ConsoleLog();
         private readonly TextWriter m_out = Console.Out;
 
         public RoleTests()

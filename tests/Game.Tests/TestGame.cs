@@ -194,4 +194,30 @@ namespace Game.Tests
             return port;
         }
     }
+
+    /// <summary>
+    /// The console as a test reads it: the socket thread logs while the test reads, so both go under one lock.
+    /// </summary>
+    public class ConsoleLog : StringWriter
+    {
+        public override void Write(char value)
+        {
+            lock (this) base.Write(value);
+        }
+
+        public override void Write(string value)
+        {
+            lock (this) base.Write(value);
+        }
+
+        public override void Write(char[] buffer, int index, int count)
+        {
+            lock (this) base.Write(buffer, index, count);
+        }
+
+        public override string ToString()
+        {
+            lock (this) return base.ToString();
+        }
+    }
 }
