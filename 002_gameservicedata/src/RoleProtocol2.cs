@@ -25,9 +25,6 @@ namespace game.service.data
     [Serializable, ProtoContract(Name = @"MsgGetRolesInfoResult")]
     public class MsgGetRolesInfoResult : IExtensible
     {
-        private string _Result = "";
-        [ProtoMember(1, IsRequired = false, Name = @"Result", DataFormat = DataFormat.Default), DefaultValue("")]
-        public string Result { get { return _Result; } set { _Result = value; } }
         private readonly List<MsgGetPetInfoResult> _RoleInfos = new List<MsgGetPetInfoResult>();
         [ProtoMember(2, Name = @"RoleInfos", DataFormat = DataFormat.Default)]
         public List<MsgGetPetInfoResult> RoleInfos { get { return _RoleInfos; } }
@@ -113,46 +110,9 @@ namespace game.service.data
     [Serializable, ProtoContract(Name = @"MsgGetSkillsResult")]
     public class MsgGetSkillsResult : IExtensible
     {
-        private string _Result = "";
-        [ProtoMember(1, IsRequired = false, Name = @"Result", DataFormat = DataFormat.Default), DefaultValue("")]
-        public string Result { get { return _Result; } set { _Result = value; } }
         private readonly List<StructSkillInfo> _Skills = new List<StructSkillInfo>();
         [ProtoMember(2, Name = @"Skills", DataFormat = DataFormat.Default)]
         public List<StructSkillInfo> Skills { get { return _Skills; } }
-        private IExtension extensionObject;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
-    }
-
-    /// <summary>
-    /// Raises a skill one level (133).
-    /// </summary>
-    [Serializable, ProtoContract(Name = @"MsgSkillUpgradeData")]
-    public class MsgSkillUpgradeData : IExtensible
-    {
-        private int _CharacterId = default(int);
-        [ProtoMember(1, IsRequired = false, Name = @"CharacterId", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
-        public int CharacterId { get { return _CharacterId; } set { _CharacterId = value; } }
-        private int _SkillId = default(int);
-        [ProtoMember(2, IsRequired = false, Name = @"SkillId", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
-        public int SkillId { get { return _SkillId; } set { _SkillId = value; } }
-        private IExtension extensionObject;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
-    }
-
-    /// <summary>
-    /// Reply to 133.
-    /// </summary>
-    [Serializable, ProtoContract(Name = @"MsgSkillUpgradeResult")]
-    public class MsgSkillUpgradeResult : IExtensible
-    {
-        private string _Result = "";
-        [ProtoMember(1, IsRequired = false, Name = @"Result", DataFormat = DataFormat.Default), DefaultValue("")]
-        public string Result { get { return _Result; } set { _Result = value; } }
-        private string _ResultMsg = "";
-        [ProtoMember(2, IsRequired = false, Name = @"ResultMsg", DataFormat = DataFormat.Default), DefaultValue("")]
-        public string ResultMsg { get { return _ResultMsg; } set { _ResultMsg = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -178,9 +138,6 @@ namespace game.service.data
     [Serializable, ProtoContract(Name = @"MsgGetAthleticInfoResult")]
     public class MsgGetAthleticInfoResult : IExtensible
     {
-        private string _Result = "";
-        [ProtoMember(1, IsRequired = false, Name = @"Result", DataFormat = DataFormat.Default), DefaultValue("")]
-        public string Result { get { return _Result; } set { _Result = value; } }
         private int _AthleticRanking = default(int);
         [ProtoMember(3, IsRequired = false, Name = @"AthleticRanking", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int AthleticRanking { get { return _AthleticRanking; } set { _AthleticRanking = value; } }

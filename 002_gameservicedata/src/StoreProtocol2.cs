@@ -28,9 +28,6 @@ namespace game.service.data
     [Serializable, ProtoContract(Name = @"MsgShopResult")]
     public class MsgShopResult : IExtensible
     {
-        private string _Result = "";
-        [ProtoMember(1, IsRequired = false, Name = @"Result", DataFormat = DataFormat.Default), DefaultValue("")]
-        public string Result { get { return _Result; } set { _Result = value; } }
         private int _ShopType = default(int);
         [ProtoMember(2, IsRequired = false, Name = @"ShopType", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int ShopType { get { return _ShopType; } set { _ShopType = value; } }

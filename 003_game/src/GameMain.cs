@@ -87,6 +87,13 @@ namespace game
             mvc.registerView("SociatyGameScheduleWindow", typeof(SociatyGameScheduleWindow));
 
             mvc.registerPart("GodMonsterWindow/mijing", typeof(MiJingView));
+            // the fighting view's popping texts come from a manager on its own object
+            mvc.registerPart("SociatyFightWindow/fightingView", typeof(SociatyFightingTextManager));
+            // the feeding window's six food slots, as many as the item selector lets pick
+            for (int i = 1; i <= 6; i++)
+            {
+                mvc.registerPart("GodMonsterDevourWindow/food" + i, typeof(GodMonsterDevourCell));
+            }
 
             mvc.registerListItem("LoginServerListWindow/listServers", typeof(LoginServerItem));
             mvc.registerListItem("BagWindow/listItems", typeof(BagItemCell));

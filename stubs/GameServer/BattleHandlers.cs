@@ -213,11 +213,14 @@ namespace GameServer
 			if (req.FightType == 4) foughtTower(s, req, r);
 			if (req.FightType == 5) foughtBeastFam(s, req, r);
 			if (req.FightType == 7) teamFought(s, req);
+			// a fight those refused counts for nothing; their judgement decides the win
+			if (r.Result != "TRUE")
+				return r;
 
 			r.GuanQia = info.GameLevel;
 			r.FightBossTimes = info.FightBossTimes;
 			s.role.battleAt = DateTime.Now;
-			battleEvents(s, win);
+			battleEvents(s, r.FResult == MsgFightResult.FightResult.WIN);
 			s.push(4504, new MsgSyncFightInfoResult());
 			return r;
 		}

@@ -11,7 +11,7 @@ namespace GameServer
 	{
 		const int BEAST_FOOD_BASE = 500048, BEAST_COMMON_FOOD = 500053, BEAST_OWN_FOOD_EXP = 50, BEAST_COMMON_FOOD_EXP = 20;
 		const int BEAST_MAX_LEVEL = 9, BEAST_EAT_TIMES = 5, BEAST_FAM_TIMES = 3;
-		const int BEAST_REFRESH_CD = 600, BEAST_FIGHT_CD = 900, BEAST_REFRESH_SYSTEM = 91, BEAST_REFRESH_COSTS = 3;
+		const int BEAST_REFRESH_CD = 600, BEAST_FIGHT_CD = 900, BEAST_REFRESH_SYSTEM = 91;
 
 		void registerGodBeast()
 		{
@@ -60,7 +60,7 @@ namespace GameServer
 			{
 				var fam = beastFamOf(s.role);
 				bool free = unixNow() - fam.BeastFreeRefreshTime >= BEAST_REFRESH_CD;
-				int cost = free ? 0 : beastRefreshCost(fam.BeastRefreshTimes + 1);
+				int cost = free ? 0 : expendGold(BEAST_REFRESH_SYSTEM, fam.BeastRefreshTimes + 1);
 				string refused = !hasBeastBoss(fam) || fam.BeastBossStats != 1 ? "没有可刷新的Boss"
 					: s.role.info.YuanBao < cost ? "没有足够的元宝" : null;
 				if (refused == null)
@@ -185,14 +185,6 @@ namespace GameServer
 					next = Math.Min(next, id);
 			}
 			return next == int.MaxValue ? first : next;
-		}
-
-		// the yuanbao of the given paid refresh: its CSystemExpend row (id system * 100 + times), the
-		// last row past BEAST_REFRESH_COSTS
-		int beastRefreshCost(int times)
-		{
-			var row = table("CSystemExpend")[(BEAST_REFRESH_SYSTEM * 100 + Math.Min(times, BEAST_REFRESH_COSTS)).ToString()] as Hashtable;
-			return Convert.ToInt32(row["gold"]);
 		}
 	}
 

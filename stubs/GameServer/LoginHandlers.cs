@@ -2,7 +2,6 @@
 // sign-in must carry its session id), role creation (102) and role login (103); when an account logs in
 // again elsewhere, the older session gets the account notice (905) and is closed.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using game.service.data;
 
@@ -31,7 +30,7 @@ namespace GameServer
 				else
 				{
 					if (a == null)
-						m_accounts[name] = a = new Account { id = m_accounts.Count + 1, name = name, password = req.UserPassWord ?? "" };
+						m_accounts[name] = a = new Account { id = m_accounts.Count + 1, password = req.UserPassWord ?? "" };
 					foreach (Session old in sessions)
 						if (old != s && old.account == a)
 						{
@@ -70,7 +69,7 @@ namespace GameServer
 				role.info.YuanBao = START_YUANBAO;
 				role.info.FightPower = 100;
 				role.info.FightBossTimes = START_FIGHT_BOSS_TIMES;
-				role.info.GameLevel = role.info.GameMaxLevel = firstMap();
+				role.info.GameLevel = role.info.GameMaxLevel = normalMaps()[0];
 				m_roles[role.id] = role;
 				s.account.role = role;
 				return new MsgNewPlayerResult { Result = "True", CharacterId = role.id };
@@ -104,19 +103,6 @@ namespace GameServer
 		static int maxExp(int level)
 		{
 			return level * level * 50 + 50;
-		}
-
-		// a new role starts on the lowest normal map (ids from 5100001 up are boss maps)
-		int firstMap()
-		{
-			int first = 0;
-			foreach (DictionaryEntry row in table("CMap"))
-			{
-				int id = int.Parse(row.Key.ToString());
-				if (id < 5100001 && (first == 0 || id < first))
-					first = id;
-			}
-			return first;
 		}
 
 		static int unixNow()

@@ -24,7 +24,7 @@ namespace GameServer
 				var info = s.role.info;
 				var r = new MsgBuyCoinResult { Result = "FALSE", BuyCoinTimes = info.BuyCoinTimes };
 				var vip = table("Cvip")[info.VipLevel.ToString()] as Hashtable;
-				int cost = buyCoinCost(info.BuyCoinTimes + 1);
+				int cost = expendGold(BUY_COIN_SYSTEM, info.BuyCoinTimes + 1);
 				if (info.BuyCoinTimes >= Convert.ToInt32(vip["buyMoney"]))
 					r.ResultMsg = "今日购买次数已用完";
 				else if (info.YuanBao < cost)
@@ -65,16 +65,16 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The yuanbao of the given time of buying coins: the CSystemExpend row of the system with
-		/// the highest times not past it.
+		/// The yuanbao a system asks for its given time: the system's CSystemExpend row with the highest
+		/// times not past it.
 		/// </summary>
-		int buyCoinCost(int times)
+		int expendGold(int system, int times)
 		{
 			int found = -1, gold = 0;
 			foreach (Hashtable row in table("CSystemExpend").Values)
 			{
 				int t = Convert.ToInt32(row["times"]);
-				if (Convert.ToInt32(row["systemId"]) == BUY_COIN_SYSTEM && t <= times && t > found)
+				if (Convert.ToInt32(row["systemId"]) == system && t <= times && t > found)
 				{
 					found = t;
 					gold = Convert.ToInt32(row["gold"]);

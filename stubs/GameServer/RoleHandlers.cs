@@ -1,5 +1,5 @@
 // Stand-in for the game server's roles: the role and its ghosts with their worn equips (105),
-// taking an equip off (215), the skills (106, 133), the arena (3700, 3703, and its fights), the
+// taking an equip off (215), the skills (106), the arena (3700, 3703, and its fights), the
 // hero tower (4508, 4513, 4514, 3702, and its fights) and the guide step (134). A role's fight
 // power is 100 a level plus the power of what it wears; a tower floor asks 100 power a floor.
 using System;
@@ -13,8 +13,7 @@ namespace GameServer
 	public partial class Server
 	{
 		const int ARENA_TIMES = 5, ARENA_SHOWN = 4, ARENA_WIN_POINT = 10, ARENA_LOSE_POINT = 2;
-		// a skill's next level costs SKILL_COST coin times its level
-		const int TOWER_POWER = 100, SKILL_COST = 1000;
+		const int TOWER_POWER = 100;
 		// the role level at which its skills 1 to 4 open
 		static readonly int[] SKILL_LEVELS = { 1, 10, 20, 35 };
 
@@ -26,7 +25,7 @@ namespace GameServer
 			on<MsgGetRolesInfoData>(105, (s, req) =>
 			{
 				syncPower(s);
-				var r = new MsgGetRolesInfoResult { Result = "TRUE" };
+				var r = new MsgGetRolesInfoResult();
 				var info = s.role.info;
 				var me = new MsgGetPetInfoResult { Result = "TRUE", RoleName = info.NickName, Level = info.Level, FightPower = info.FightPower, CyLevel = info.CyLevel, Hp = 100 * info.Level };
 				me.EquipmentInfo.AddRange(wornOf(s.role, 0));
@@ -56,19 +55,6 @@ namespace GameServer
 			});
 
 			on<MsgGetSkillsData>(106, (s, req) => skillsOf(s.role));
-			on<MsgSkillUpgradeData>(133, (s, req) =>
-			{
-				var skill = skillsOf(s.role).Skills.Find(x => x.SkillId == req.SkillId);
-				var info = s.role.info;
-				string refused = skill == null ? "技能尚未开启"
-					: info.Coin < SKILL_COST * skill.SkillLevel ? "银币不足" : null;
-				if (refused != null)
-					return new MsgSkillUpgradeResult { Result = "FALSE", ResultMsg = refused };
-				info.Coin -= SKILL_COST * skill.SkillLevel;
-				syncCoin(s);
-				s.role.skills[req.SkillId]++;
-				return new MsgSkillUpgradeResult { Result = "TRUE" };
-			});
 
 			on<MsgGetAthleticInfoData>(3700, (s, req) => athleticInfo(s.role));
 			on<MsgGetOtherUserInfoData>(3703, (s, req) =>
@@ -148,19 +134,13 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The skills open at the role's level, each from level 1.
+		/// The skills open at the role's level, each at level 1.
 		/// </summary>
 		MsgGetSkillsResult skillsOf(Role role)
 		{
-			if (role.skills == null)
-				role.skills = new Dictionary<int, int>();
-			var r = new MsgGetSkillsResult { Result = "TRUE" };
+			var r = new MsgGetSkillsResult();
 			for (int i = 0; i < SKILL_LEVELS.Length && role.info.Level >= SKILL_LEVELS[i]; i++)
-			{
-				if (!role.skills.ContainsKey(i + 1))
-					role.skills[i + 1] = 1;
-				r.Skills.Add(new StructSkillInfo { SkillId = i + 1, SkillLevel = role.skills[i + 1] });
-			}
+				r.Skills.Add(new StructSkillInfo { SkillId = i + 1, SkillLevel = 1 });
 			return r;
 		}
 
@@ -181,7 +161,7 @@ namespace GameServer
 			if (role.arenaTimes < 0)
 				role.arenaTimes = ARENA_TIMES;
 			int rank = arenaRank(role);
-			var r = new MsgGetAthleticInfoResult { Result = "TRUE", AthleticRanking = rank, Surplustimes = role.arenaTimes };
+			var r = new MsgGetAthleticInfoResult { AthleticRanking = rank, Surplustimes = role.arenaTimes };
 			int from = Math.Max(0, Math.Min(rank - 1 - ARENA_SHOWN, m_arena.Count - 1 - ARENA_SHOWN));
 			for (int i = from; i < m_arena.Count && r.Enemys.Count < ARENA_SHOWN; i++)
 				if (m_arena[i] != role.id)
@@ -256,8 +236,6 @@ namespace GameServer
 
 	public partial class Role
 	{
-		// skill id -> level
-		public Dictionary<int, int> skills;
 		public int arenaTimes = -1;
 		public Tower tower;
 	}

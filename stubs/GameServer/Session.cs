@@ -39,7 +39,7 @@ namespace GameServer
 	public class Account
 	{
 		public int id;
-		public string name, password;
+		public string password;
 		public Role role;
 	}
 }

@@ -15,7 +15,7 @@ namespace GameServer
 		{
 			on<MsgShopData>(501, (s, req) =>
 			{
-				var r = new MsgShopResult { Result = "TRUE", ShopType = req.ShopType };
+				var r = new MsgShopResult { ShopType = req.ShopType };
 				r.ShopItemInfo.AddRange(shopOf(s.role, req.ShopType));
 				return r;
 			});

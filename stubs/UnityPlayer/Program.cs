@@ -94,7 +94,8 @@ static class Program
     static GameObject target(string[] words)
     {
         if (words.Length < 2) throw new CommandError("no view named");
-        Transform view = GameObject.Find(words[1]).transform;
+        if (!MVCCharge.Instance.hasView(words[1])) throw new CommandError(words[1] + " is not shown");
+        Transform view = MVCCharge.Instance.fetchView(words[1]).transform;
         GameObject go = words.Length > 2 && words[2] != "." ? view.Find(words[2]).gameObject : view.gameObject;
         if (!go.activeInHierarchy) throw new CommandError(string.Join(" ", words, 1, Math.Min(2, words.Length - 1)) + " is not shown");
         return go;

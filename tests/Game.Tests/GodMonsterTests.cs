@@ -168,9 +168,7 @@ namespace Game.Tests
             GodMonsterWindow w = openBeasts();
             winRealmReward(w);
             GodMonsterDevourWindow devour = openDevour(0);
-            // a food slot of the window's prefab
             GodMonsterDevourCell slot = devour.getChildComponentByName<GodMonsterDevourCell>("food1");
-            EngineLoop.runFrame();
             TestGame.click("GodMonsterDevourWindow", "food1");
             ItemSelectWindow select = TestGame.view<ItemSelectWindow>("ItemSelectWindow");
             Assert.True(TestGame.shown("ItemSelectWindow"));

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using game.modules.bag.model;
 using game.modules.bag.model.vo;
+using game.modules.bag.views;
 using game.modules.battle.model;
 using game.modules.config.models;
 using game.modules.ghost.model;
@@ -20,6 +21,7 @@ using game.modules.roleModule.model.vo;
 using game.modules.roleModule.view;
 using game.modules.skillModule.views;
 using game.service.data;
+using teltabex.assistants.ui.comps;
 using teltabex.commands;
 using teltabex.mvc;
 using teltabex.vo;
@@ -95,11 +97,16 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ScopingABagItemSellsItsStack()
+        public void TappingABagItemSellsItsStack()
         {
             BagItemVO purse = bag.allItems.Find(i => i.cdata.name == "银币袋");
             int coin = main.coin;
-            mvc.sendCommand<ScopeEquipCommand>(purse);
+            open("BagWindow");
+            // the equip tab on, then off: the item tab
+            TestGame.click("BagWindow", "tabEquip");
+            TestGame.click("BagWindow", "tabEquip");
+            WList list = TestGame.view<BagWindow>("BagWindow").listItems;
+            TestGame.click("BagWindow", "listItems/item" + list.items.FindIndex(it => it.data == purse));
             TestGame.pump(() => toasted("物品出售，获得银币:250") && bag.getItemCounts(purse.cdata.id) == 0);
             Assert.True(main.coin >= coin + 250);
         }
@@ -143,19 +150,12 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void UpgradingASkillRefreshesTheSkillWindow()
+        public void TheSkillWindowRefreshesWithTheOpenSkills()
         {
             open("SkillWindow");
             SkillWindow window = TestGame.view<SkillWindow>("SkillWindow");
             TestGame.pump(() => window.txtSkill1.text == "LV.1");
-            Assert.False(window.bnUpgrade2.visible);
-            int coin = main.coin;
-
-            TestGame.click("SkillWindow", "bnUpgrade1");
-            TestGame.pump(() => window.txtSkill1.text == "LV.2" && main.coin < coin);
-
-            roles.requestSkillUpgrade(2);
-            TestGame.pump(() => toasted("[FF2F2F]技能尚未开启[-]"));
+            Assert.Equal("", window.txtSkill2.text);
         }
 
         [Fact]

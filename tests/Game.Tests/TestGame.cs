@@ -8,6 +8,7 @@ using game;
 using game.modules.mainModule.model;
 using game.service.socket;
 using teltabex.assistants.ui.comps;
+using teltabex.components;
 using teltabex.display;
 using teltabex.mvc;
 using UnityEngine;
@@ -53,7 +54,6 @@ namespace Game.Tests
             Environment.SetEnvironmentVariable("GAME_HTTP_HOST", "127.0.0.1:" + httpPort);
             s_dataPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
             Application.persistentDataPath = s_dataPath;
-            UCGameSdk.payAnswersPaid = false;
             boot();
         }
 
@@ -160,12 +160,15 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A tap on the object at the path (or of that name at any depth) in the view.
+        /// A tap on the object at the path (or of that name at any depth) in the view; a WButton where the
+        /// prefab's button would be, as the player does.
         /// </summary>
         public static void click(string view, string path)
         {
             frames();
-            MVCCharge.Instance.fetchView(view).getChildComponentByName<DisplayObject>(path).SendMessage("OnClick");
+            GameObject go = MVCCharge.Instance.fetchView(view).getChildObjectByName(path);
+            if (go.GetComponents<DisplayObject>().Length == 0) go.AddComponent<WButton>();
+            go.SendMessage("OnClick");
         }
 
         /// <summary>

@@ -1,7 +1,4 @@
 // Namespaces that the game files import and take no type from.
-namespace teltabex { }
-namespace teltabex.assistant { }
-namespace teltabex.consts { }
 namespace teltabex.consts.command { }
 namespace teltabex.consts.window { }
 namespace teltabex.widget { }

@@ -1,15 +1,12 @@
 // Stand-in for the UC game SDK plugin (UCGameSdk, UCConfig). It answers through the object "UCCallbackReceiver"
 // (method OnUCCallback, JSON {"callbackType", "code", "data"}): init succeeds; sign-in succeeds at once with a
-// fresh session id; payment answers unpaid (code -500, the pay screen closed) unless a test has set
-// payAnswersPaid. exitSDK quits, as the SDK's exit dialog does on confirm.
+// fresh session id; payment answers unpaid (code -500, the pay screen closed). exitSDK quits, as the SDK's
+// exit dialog does on confirm.
 using System;
 using UnityEngine;
 
 public static class UCGameSdk
 {
-    // Only a test's own call sets this; the billing stand-in answers unpaid otherwise.
-    public static bool payAnswersPaid;
-
     static string s_sid = "";
 
     public static void initSDK(bool debugMode, int logLevel, int cpid, int gameid, int serverid, string servername, bool enablePayHistory, bool enableLogout)
@@ -38,10 +35,7 @@ public static class UCGameSdk
 
     public static void pay(bool allowContinuousPay, float amount, int serverId, string roleId, string roleName, string grade, string customInfo, string notifyUrl)
     {
-        if (payAnswersPaid)
-            answer("pay", 0, "{\"orderId\":\"uc-order-" + Guid.NewGuid().ToString("N") + "\",\"payWayId\":1,\"payWayName\":\"stand-in\",\"orderAmount\":" + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}");
-        else
-            answer("pay", -500, "\"pay screen closed\"");
+        answer("pay", -500, "\"pay screen closed\"");
     }
 
     public static void submitExtendData(string type, string json)

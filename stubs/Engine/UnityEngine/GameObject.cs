@@ -12,7 +12,6 @@ namespace UnityEngine
     {
         internal readonly List<Component> m_components = new List<Component>();
         internal bool m_activeSelf = true;
-        internal bool m_asset;        // loaded by Resources: outside the scene, never active
         internal bool m_placeholder;  // made blank on a lookup
         bool m_destroying;
         readonly Transform m_transform;
@@ -20,17 +19,12 @@ namespace UnityEngine
         static readonly List<Type> s_filling = new List<Type>();
         const int MaxPrefabDepth = 8;
 
-        public GameObject(string name) : this(name, false)
-        {
-        }
-
-        internal GameObject(string name, bool asset)
+        public GameObject(string name)
         {
             m_name = name;
-            m_asset = asset;
             m_transform = new Transform();
             attach(m_transform);
-            if (!asset) EngineLoop.s_roots.Add(this);
+            EngineLoop.s_roots.Add(this);
         }
 
         public Transform transform { get { return m_transform; } }
@@ -41,7 +35,7 @@ namespace UnityEngine
         {
             get
             {
-                if (m_asset || m_destroyed || !m_activeSelf) return false;
+                if (m_destroyed || !m_activeSelf) return false;
                 Transform p = m_transform.m_parent;
                 return ReferenceEquals(p, null) || p.gameObject.activeInHierarchy;
             }

@@ -1,7 +1,6 @@
 // Stand-in for UnityEngine.Object: the base of everything the engine keeps, with Unity's "fake null"
 // (a destroyed object compares equal to null), Destroy and Instantiate.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -92,20 +91,6 @@ namespace UnityEngine
             Object o = value as Object;
             Object mapped;
             if (!ReferenceEquals(o, null) && map.TryGetValue(o, out mapped)) return mapped;
-            Array array = value as Array;
-            if (array != null)
-            {
-                var copy = (Array)array.Clone();
-                for (int i = 0; i < copy.Length; i++) copy.SetValue(remap(array.GetValue(i), map), i);
-                return copy;
-            }
-            IList list = value as IList;
-            if (list != null && value.GetType().IsGenericType)
-            {
-                var copy = (IList)Activator.CreateInstance(value.GetType());
-                foreach (object e in list) copy.Add(remap(e, map));
-                return copy;
-            }
             return value;
         }
 
@@ -119,7 +104,6 @@ namespace UnityEngine
 
         public static bool operator ==(Object a, Object b) { return same(a, b); }
         public static bool operator !=(Object a, Object b) { return !same(a, b); }
-        public static implicit operator bool(Object exists) { return !same(exists, null); }
         public override bool Equals(object other) { return (other == null || other is Object) && same(this, other as Object); }
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }

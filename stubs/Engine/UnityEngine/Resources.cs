@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Resources: no art or sounds ship, so every load gives a blank placeholder
-// named after the last part of the path (an object, or a GameObject outside the scene holding the component asked).
+// named after the last part of the path.
 using System;
 
 namespace UnityEngine
@@ -14,8 +14,6 @@ namespace UnityEngine
         public static Object Load(string path, Type systemTypeInstance)
         {
             string name = path.Substring(path.LastIndexOf('/') + 1);
-            if (systemTypeInstance == typeof(GameObject)) return new GameObject(name, true);
-            if (typeof(Component).IsAssignableFrom(systemTypeInstance)) return new GameObject(name, true).AddComponent(systemTypeInstance);
             var blank = (Object)Activator.CreateInstance(systemTypeInstance, true);
             blank.m_name = name;
             return blank;

@@ -37,7 +37,7 @@ namespace UnityEngine
             else EngineLoop.s_roots.Remove(go);
             m_parent = parent;
             if (!ReferenceEquals(parent, null)) parent.m_children.Add(this);
-            else if (!go.m_asset) EngineLoop.s_roots.Add(go);
+            else EngineLoop.s_roots.Add(go);
             go.awakeTree();
         }
 

@@ -1,3 +1,5 @@
+using game.common.consts;
+
 namespace game.common.commands
 {
     /// <summary>
@@ -11,7 +13,7 @@ namespace game.common.commands
         public string text;
         public string type;
 
-        public LoadingVO(float cur, float total, string key, string text = "", string type = "waiting", object extra = null)
+        public LoadingVO(float cur, float total, string key, string text = "", string type = LoadingType.WAITING, object extra = null)
         {
             this.cur = cur;
             this.total = total;

@@ -7,6 +7,5 @@ namespace game.common.consts
 	{
 		ZHANSHI = 1,
 		DAOSHI = 2,
-		FASHI = 3,
 	}
 }

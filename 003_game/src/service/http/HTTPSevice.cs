@@ -91,9 +91,12 @@ namespace game.service.http
             Request req = (Request)objReq;
             try
             {
-                WebClient client = new WebClient();
-                client.Proxy = null;
-                byte[] bytes = client.DownloadData(req.url);
+                byte[] bytes;
+                using (WebClient client = new WebClient())
+                {
+                    client.Proxy = null;
+                    bytes = client.DownloadData(req.url);
+                }
                 if (req.type == DataType.BIN)
                 {
                     req.result = bytes;

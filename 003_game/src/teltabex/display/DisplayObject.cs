@@ -108,13 +108,7 @@ namespace teltabex.display
 
         public T getChildComponentByName<T>(string nameOrPath) where T : Component
         {
-            GameObject go = getChildObjectByName(nameOrPath);
-            T component = go.GetComponent<T>();
-            if (component == null)
-            {
-                component = go.AddComponent<T>();
-            }
-            return component;
+            return getChildObjectByName(nameOrPath).GetComponent<T>();
         }
 
         public DisplayObject getChildByName(string nameOrPath)

@@ -5,7 +5,7 @@ namespace teltabex.mvc
     /// <summary>
     /// A view fetched by name from MVCCharge. show makes it visible and keeps the param; hide keeps the
     /// instance for the next show; dispose destroys it and lets MVCCharge forget it. Its close button
-    /// ("bnCloseWindow" or "bnClose") hides it.
+    /// ("bnCloseWindow") hides it.
     /// </summary>
     public class WWindow : WComponent
     {
@@ -47,7 +47,7 @@ namespace teltabex.mvc
         public override void onTargetClick(DisplayObject objTarget)
         {
             base.onTargetClick(objTarget);
-            if (objTarget.name == "bnCloseWindow" || objTarget.name == "bnClose")
+            if (objTarget.name == "bnCloseWindow")
             {
                 hide();
             }

@@ -15,7 +15,7 @@ namespace game.modules.roleModule.model
 {
 	/// <summary>
 	/// The player's roles (the role and its ghosts) with their worn equips, the role's skills, and
-	/// the requests that change them: wear, take off, upgrade a skill, resolve or rebirth a ghost.
+	/// the requests that change them: wear, take off, resolve or rebirth a ghost.
 	/// </summary>
 	public class RoleModel : BradaVikModel
 	{
@@ -52,7 +52,6 @@ namespace game.modules.roleModule.model
 			addSocketCallBack(SocketCommands.ROLE_INFO, _onRolesInfo);
 			addSocketCallBack(SocketCommands.UNDRESS_EQUIP, _onUnwearEquip);
 			addSocketCallBack(SocketCommands.SKILLS_INFO, _onSkillsInfo);
-			addSocketCallBack(SocketCommands.SKILL_UPGRADE, _onSkillUpgrade);
 			addSocketCallBack(SocketCommands.GHOST_RESOLVE, _onGhostResolved);
 			addSocketCallBack(SocketCommands.GHOST_REBORN, _onGhostReborn);
 		}
@@ -192,25 +191,6 @@ namespace game.modules.roleModule.model
 		{
 			skillsInfo = cell.getData<MsgGetSkillsResult>();
 			sendCommand<SkillRefreshCommand>();
-		}
-
-		public void requestSkillUpgrade(int skillId)
-		{
-			MsgSkillUpgradeData msg = new MsgSkillUpgradeData();
-			msg.CharacterId = m_mainModel.roleId;
-			msg.SkillId = skillId;
-			sendSocket(SocketCommands.SKILL_UPGRADE, msg);
-		}
-
-		private void _onSkillUpgrade(SocketReceivedCommandCell cell)
-		{
-			MsgSkillUpgradeResult rsp = cell.getData<MsgSkillUpgradeResult>();
-			if (rsp.Result == "FALSE")
-			{
-				PopUpTextManager.getInstance().add("[FF2F2F]" + rsp.ResultMsg + "[-]");
-				return;
-			}
-			requestSkillsInfo();
 		}
 
 		/// <summary>

@@ -1,19 +1,15 @@
 using game.modules.roleModule.model;
 using game.service.data;
-using teltabex.components;
-using teltabex.display;
 using teltabex.mvc;
 
 namespace game.modules.skillModule.views
 {
 	/// <summary>
-	/// The role's skills 1 to 4 with their levels; bnUpgrade1..4 raise one. A skill not yet open
-	/// shows nothing.
+	/// The role's skills 1 to 4 with their levels. A skill not yet open shows nothing.
 	/// </summary>
 	public class SkillWindow : WExclusionaryWindow
 	{
 		public UILabel txtSkill1, txtSkill2, txtSkill3, txtSkill4;
-		public WButton bnUpgrade1, bnUpgrade2, bnUpgrade3, bnUpgrade4;
 
 		public override void show(object param = null)
 		{
@@ -29,16 +25,6 @@ namespace game.modules.skillModule.views
 			{
 				StructSkillInfo skill = skills == null ? null : skills.Skills.Find(s => s.SkillId == i);
 				getChildComponentByName<UILabel>("txtSkill" + i).text = skill == null ? string.Empty : "LV." + skill.SkillLevel;
-				getChildByName("bnUpgrade" + i).visible = skill != null;
-			}
-		}
-
-		public override void onTargetClick(DisplayObject objTarget)
-		{
-			base.onTargetClick(objTarget);
-			if (objTarget.name.StartsWith("bnUpgrade"))
-			{
-				mvcCharge.fetchModel<RoleModel>().requestSkillUpgrade(int.Parse(objTarget.name.Substring(9)));
 			}
 		}
 	}

@@ -23,8 +23,6 @@ namespace game.modules.sociaty.views
 		{
 			base.Awake();
 			m_model = mvcCharge.fetchModel<SociatyModel>();
-			// The fighting view's text pops up from a manager on its own GameObject.
-			fightingView.gameObject.AddComponent<SociatyFightingTextManager>();
 			addClickListener(firstView.bnFight.gameObject, _onFight);
 			m_model.addDataBinding(_onDetailInfo, "GuildFightDetailInfo");
 		}

@@ -60,7 +60,7 @@ namespace teltabex.assistants.ui
             }
             m_shown = m_queue.Dequeue();
             MVCCharge.Instance.setView("MsgBoxUI", m_shown);
-            Console.WriteLine("[msgbox] " + m_shown.txtTitle.text + ": " + m_shown.txtMsg.text);
+            Debug.Log("[msgbox] " + m_shown.txtTitle.text + ": " + m_shown.txtMsg.text);
             m_shown.show();
         }
 

@@ -33,7 +33,7 @@ namespace teltabex.assistants.ui
 
         public void add(string text)
         {
-            Console.WriteLine("[toast] " + text);
+            Debug.Log("[toast] " + text);
             if (m_label == null)
             {
                 m_label = new GameObject("PopUpText").AddComponent<UILabel>();

@@ -1,13 +1,15 @@
 using game.common.components;
 using game.common.utils;
 using game.modules.bag.model.vo;
+using game.modules.roleModule.commands;
 using teltabex.assistants.ui.comps;
+using teltabex.display;
 
 namespace game.modules.bag.views.comps
 {
 	/// <summary>
 	/// One entry of the bag list: an equip with its strengthening and main attribute, or an item
-	/// with its count.
+	/// with its count. A tap hands it to ScopeEquipCommand.
 	/// </summary>
 	public class BagItemCell : WListItem
 	{
@@ -33,6 +35,12 @@ namespace game.modules.bag.views.comps
 				this.itemCell.setDescription("x" + vo.info.ItemStack);
 				this.txtInfo.text = string.Empty;
 			}
+		}
+
+		public override void onTargetClick(DisplayObject objTarget)
+		{
+			base.onTargetClick(objTarget);
+			this.sendCommand<ScopeEquipCommand>(this.data);
 		}
 	}
 }
