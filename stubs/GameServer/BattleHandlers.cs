@@ -249,7 +249,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Exp and coin to the role, with the level-ups the exp gives, each pushed (108, 109, 112).
+		/// Exp and coin to the role, with the level-ups the exp gives and the power they bring, each pushed
+		/// (108, 109, 112, 111).
 		/// </summary>
 		void battleGain(Session s, int exp, int coin)
 		{
@@ -261,6 +262,7 @@ namespace GameServer
 				info.MaxExp = maxExp(++info.Level);
 				s.push(112, new MsgSyncRoleLevelResult { Result = "TRUE", Level = info.Level });
 			}
+			syncPower(s);
 			syncExp(s);
 			info.Coin += coin;
 			syncCoin(s);

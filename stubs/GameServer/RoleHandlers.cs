@@ -82,6 +82,7 @@ namespace GameServer
 				t.rewarded = true;
 				var r = new MsgTowerRewardResult { Result = "TRUE", Exp = Convert.ToInt32(row["fastFightExp"]), Coin = Convert.ToInt32(row["fastFightMoney"]) };
 				battleGain(s, r.Exp, r.Coin);
+				giveStones(s, Convert.ToInt32(row["fastFightItemCount"]));
 				return r;
 			});
 			on<MsgTowerRewardData>(4514, (s, req) =>
@@ -93,7 +94,7 @@ namespace GameServer
 				if (!towerWon(s, t))
 					return new MsgTowerRewardResult { Result = "FALSE", ResultMsg = "战力不足，无法通过第" + t.layer + "层" };
 				var r = new MsgTowerRewardResult { Result = "TRUE", Exp = Convert.ToInt32(row["dropExp"]), Coin = Convert.ToInt32(row["dropMoney"]) };
-				battleGain(s, r.Exp, r.Coin);
+				floorDrops(s, row);
 				return r;
 			});
 			on<MsgGetTowerRankData>(3702, (s, req) =>
@@ -223,7 +224,20 @@ namespace GameServer
 			bool win = row != null && towerWon(s, t);
 			r.FResult = win ? MsgFightResult.FightResult.WIN : MsgFightResult.FightResult.LOSE;
 			if (win)
-				battleGain(s, Convert.ToInt32(row["dropExp"]), Convert.ToInt32(row["dropMoney"]));
+				floorDrops(s, row);
+		}
+
+		// a passed floor's drops: exp, coin and the upgrade stones its row shows
+		void floorDrops(Session s, Hashtable row)
+		{
+			battleGain(s, Convert.ToInt32(row["dropExp"]), Convert.ToInt32(row["dropMoney"]));
+			giveStones(s, Convert.ToInt32(row["dropItemCount2"]));
+		}
+
+		void giveStones(Session s, int count)
+		{
+			if (count > 0)
+				giveItem(s, UPGRADE_STONE, count);
 		}
 	}
 

@@ -179,7 +179,7 @@ namespace Game.Tests
             Assert.Equal(2, tower.CurrentTowerLayer);
 
             TestGame.click("HeroTowerWindow", "bnGetReward");
-            TestGame.pump(() => tower.HasGetReward && !floor(0).bnGetWard.visible);
+            TestGame.pump(() => tower.HasGetReward && !floor(0).bnGetWard.visible && bag.getItemCounts(500060) == 1);
             Assert.True(floor(0).getChildByName("fightUI/txtRewardFlag").visible);
 
             TestGame.click("HeroTowerWindow", "bnRank");
