@@ -99,7 +99,7 @@ namespace game.modules.ghost.views.comps
 					this.sendCommand<OpenWindowCommand>(new WindowVO("ExpendGoldTipWindow", _expData));
 
 					break;
-				case "ItemCell":
+				case "itemCell":
 					this.sendCommand<OpenWindowCommand>(new WindowVO("ItemTipWindow", m_cevo));
 					break;
 			}
