@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net.Sockets;
+using game.modules.battle.views.scripts;
 using game.modules.config.models;
 using game.modules.loginModule.views;
 using game.modules.mainModule.model;
@@ -143,6 +144,9 @@ namespace Game.Tests
             TestGame.pump(() => main.roleInfo != before);
 
             Assert.Equal(before.CharacterId, main.roleInfo.CharacterId);
+            Assert.False(TestGame.shown("LoadingWindow"));
+            MsgFightResult fight = BattleControl.Instance.lastResult;
+            TestGame.pump(() => BattleControl.Instance.lastResult != fight);
         }
     }
 }
