@@ -148,11 +148,20 @@ namespace game.service.data
     }
 
     /// <summary>
-    /// Reply to 4502.
+    /// Reply to 4502: the minutes the report covers and the exp and coin they gave.
     /// </summary>
     [Serializable, ProtoContract(Name = @"MsgFastFightResult")]
     public class MsgFastFightResult : IExtensible
     {
+        private int _Minutes = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"Minutes", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int Minutes { get { return _Minutes; } set { _Minutes = value; } }
+        private int _Exp = default(int);
+        [ProtoMember(2, IsRequired = false, Name = @"Exp", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int Exp { get { return _Exp; } set { _Exp = value; } }
+        private int _Coin = default(int);
+        [ProtoMember(3, IsRequired = false, Name = @"Coin", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int Coin { get { return _Coin; } set { _Coin = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -48,8 +48,9 @@ namespace GameServer
 				int minutes = req.FightType == 0 ? Math.Min(OFFLINE_MAX_MINUTES, (int)(DateTime.Now - s.role.battleAt).TotalMinutes) : FAST_FIGHT_MINUTES;
 				s.role.battleAt = DateTime.Now;
 				int lv = s.role.info.Level;
-				battleGain(s, minutes * lv, minutes * 2 * lv);
-				return new MsgFastFightResult();
+				var r = new MsgFastFightResult { Minutes = minutes, Exp = minutes * lv, Coin = minutes * 2 * lv };
+				battleGain(s, r.Exp, r.Coin);
+				return r;
 			});
 			on<MsgSetAutoFightInfoData>(4505, (s, req) => new MsgSetAutoFightInfoResult { Result = "TRUE" });
 			on<MsgGetAutoFightIngoData>(4506, (s, req) => new MsgGetAutoFightIngoResult { Result = "TRUE" });

@@ -204,7 +204,8 @@ namespace Game.Tests
         {
             int coin = main.roleInfo.Coin;
             model.requestFightReport(1);
-            TestGame.pump(() => toasted("[00FF00]战报已结算[-]") && main.roleInfo.Coin == coin + 240);
+            // 120 minutes for a level 1 role: 120 exp and 240 coin
+            TestGame.pump(() => toasted("[00FF00]战报：120分钟，获得经验：120，获得银币：240[-]") && main.roleInfo.Coin == coin + 240);
 
             model.requestSweepBoss(new StartMapBattleVO { battleMap = stage(5000001) });
             TestGame.pump(() => toasted("[FF0000]该BOSS尚未击败，无法扫荡[-]"));
