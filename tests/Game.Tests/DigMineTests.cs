@@ -164,7 +164,7 @@ namespace Game.Tests
             TestGame.pump(() => bag.getItemCounts(520003) > 0);
             Assert.Equal(0, bag.getItemCounts(530002));
             Assert.Equal(6, bag.getItemCounts(520003));
-            Assert.Equal("x0", big.mCout.text);
+            Assert.Equal("x0", ((DigMineZhanDanCell)window.listBombs.items[1]).mCout.text);
             // the bomb row's way (bn_Bomb) opens at level 8
             TestGame.click("DigMineWindow", "listMines/item0/bn_Bomb");
             Assert.Equal("[ff0000]等级到达8级后开放！[-]", toast);

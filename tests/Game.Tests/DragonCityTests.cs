@@ -74,9 +74,13 @@ namespace Game.Tests
         public void MembersAreRefreshed()
         {
             MsgRefreshTeamMemberResult before = model.DragonCityMember;
+            clickMember(0);
             TestGame.click("DragonCityWindow", "bnRefresh");
             TestGame.pump(() => model.DragonCityMember != before && toasted("[00FF00]刷新成功[-]"));
             Assert.Equal(3, model.DragonCityMember.Teams.Count);
+            // the refresh drops the picks: the row's member is picked again
+            clickMember(0);
+            Assert.Single(model.fightMemberIds);
         }
 
         [Fact]

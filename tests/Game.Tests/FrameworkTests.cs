@@ -177,7 +177,7 @@ namespace Game.Tests
             view.list.setDataSource(new[] { "x", "y" });
             Assert.Equal(-1, view.list.selectedIndex);
             Assert.Equal(2, view.list.numItems);
-            Assert.False(third.visible);
+            Assert.True(third == null);
         }
 
         [Fact]

@@ -102,20 +102,20 @@ namespace Game.Tests
             TestGame.pump(() => model.GuildList.GuildPageIndex == 2);
             Assert.Equal(2, window.list.numItems);
 
-            SociatyJoinCell cell = (SociatyJoinCell)window.list.items[0];
+            Func<SociatyJoinCell> cell = () => (SociatyJoinCell)window.list.items[0];
             TestGame.click("SociatyJoinWindow", "list/item0/bnJoin");
             TestGame.pump(() => model.myRequestedSociaties.Count == 1);
             Assert.Equal(1002, model.myRequestedSociaties[0].GuildId);
-            Assert.True(cell.getChildObjectByName("bnJoin1").activeSelf);
+            Assert.True(cell().getChildObjectByName("bnJoin1").activeSelf);
             TestGame.click("SociatyJoinWindow", "list/item0/bnJoin1/bnCancel");
             TestGame.pump(() => model.myRequestedSociaties.Count == 0);
-            Assert.True(cell.getChildObjectByName("bnJoin").activeSelf);
+            Assert.True(cell().getChildObjectByName("bnJoin").activeSelf);
 
             TestGame.type("SociatyJoinWindow", "inputSearch", "1003");
             TestGame.click("SociatyJoinWindow", "bnSearch");
             TestGame.pump(() => model.SearchGuildList != null);
             Assert.Equal(1, window.list.numItems);
-            Assert.Equal("人数5/20", cell.txtMemberCount.text);
+            Assert.Equal("人数5/20", cell().txtMemberCount.text);
             TestGame.type("SociatyJoinWindow", "inputSearch", "999");
             TestGame.click("SociatyJoinWindow", "bnSearch");
             expectAlert("没有找到该血盟");
@@ -217,7 +217,7 @@ namespace Game.Tests
 
                 TestGame.click("SocietyMemberWindow", "list/item1/bnPromote");
                 TestGame.pump(() => model.MemberResult.Member.Find(m => m.CharacterId == other.id).GuildJob == 1);
-                Assert.True(cell.bnDemote.visible);
+                Assert.True(((SocietyMemberCell)members.list.items[1]).bnDemote.visible);
                 TestGame.click("SocietyMemberWindow", "list/item1/bnKick");
                 Assert.Equal(3, other.read<MsgSyncGuildRequestBackResult>(5116).RequestResult);
                 TestGame.pump(() => model.MemberResult.Member.Count == 1);

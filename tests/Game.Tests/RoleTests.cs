@@ -203,7 +203,7 @@ namespace Game.Tests
             }
             open("PalaistraWindow");
             PalaistraWindow window = TestGame.view<PalaistraWindow>("PalaistraWindow");
-            TestGame.pump(() => window.listEnemys.numItems == 4 && window.listEnemys.items[3].data != null && window.listEnemys.items[3].visible);
+            TestGame.pump(() => window.listEnemys.numItems == 4 && window.getChildComponentByName<UILabel>("listEnemys/item3/name").text != "" && window.listEnemys.items[3].visible);
             return window;
         }
 

@@ -10,12 +10,11 @@ namespace teltabex.assistants.ui.comps
     /// <summary>
     /// A list of items, one per element of its data source. Items are made from the item class registered
     /// for the list's path (MVCCharge.registerListItem, standing in for the item prefab), named "item0",
-    /// "item1"..., and kept for reuse: rows past the data are hidden.
+    /// "item1"...; a new data source gets new rows, so that none keeps the state of earlier data.
     /// </summary>
     public class WList : DisplayObject
     {
         private List<WListItem> m_items = new List<WListItem>();
-        private List<WListItem> m_pool = new List<WListItem>();
         private int m_selectedIndex = -1;
         private Action<WListItem> m_onItemSelected;
 
@@ -82,19 +81,18 @@ namespace teltabex.assistants.ui.comps
         public void setDataSource(IList source)
         {
             selectedIndex = -1;
+            foreach (WListItem old in m_items)
+            {
+                old.dispose();
+            }
             m_items.Clear();
             for (int i = 0; i < source.Count; i++)
             {
-                WListItem item = i < m_pool.Count ? m_pool[i] : _createItem(i);
-                item.visible = true;
+                WListItem item = _createItem(i);
                 item.m_index = i;
                 m_items.Add(item);
                 _arrange(item, i);
                 item.data = source[i];
-            }
-            for (int i = source.Count; i < m_pool.Count; i++)
-            {
-                m_pool[i].visible = false;
             }
         }
 
@@ -109,7 +107,6 @@ namespace teltabex.assistants.ui.comps
             }
             WListItem item = (WListItem)go.AddComponent(itemClass);
             item.m_list = this;
-            m_pool.Add(item);
             return item;
         }
 
