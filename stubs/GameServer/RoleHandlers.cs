@@ -1,7 +1,8 @@
 // Stand-in for the game server's roles: the role and its ghosts with their worn equips (105),
 // taking an equip off (215), the skills (106), the arena (3700, 3703, and its fights), the
 // hero tower (4508, 4513, 4514, 3702, and its fights) and the guide step (134). A role's fight
-// power is 100 a level plus the power of what it wears; a tower floor asks 100 power a floor.
+// power is 100 a level plus the power of what it wears, a ghost's its own plus what it wears; a tower
+// floor asks 100 power a floor, and the tower's info names the highest floor passed as MaxCanFightTowerLayer.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -32,8 +33,9 @@ namespace GameServer
 				r.RoleInfos.Add(me);
 				foreach (var g in ghostsOf(s.role))
 				{
-					var pet = new MsgGetPetInfoResult { Result = "TRUE", PetId = g.PetId, RoleName = (string)petRow(g.PetTemletId)["name"], Level = g.Level, FightPower = g.FightPower, CyLevel = g.CyLevel, Hp = 100 * g.Level };
-					pet.EquipmentInfo.AddRange(wornOf(s.role, g.PetId));
+					var worn = wornOf(s.role, g.PetId);
+					var pet = new MsgGetPetInfoResult { Result = "TRUE", PetId = g.PetId, RoleName = (string)petRow(g.PetTemletId)["name"], Level = g.Level, FightPower = g.FightPower + worn.Sum(x => x.ItemFightPower), CyLevel = g.CyLevel, Hp = 100 * g.Level };
+					pet.EquipmentInfo.AddRange(worn);
 					r.RoleInfos.Add(pet);
 				}
 				return r;
@@ -71,7 +73,7 @@ namespace GameServer
 			{
 				var t = towerOf(s.role);
 				int max = table("CFightTower").Count;
-				return new MsgGetFightTowerResult { Result = "TRUE", CurrentTowerLayer = Math.Min(t.layer, max), MaxCanFightTowerLayer = Math.Min(t.best + 1, max), HasGetReward = t.rewarded ? 1 : 0 };
+				return new MsgGetFightTowerResult { Result = "TRUE", CurrentTowerLayer = Math.Min(t.layer, max), MaxCanFightTowerLayer = t.best, HasGetReward = t.rewarded ? 1 : 0 };
 			});
 			on<MsgTowerRewardData>(4513, (s, req) =>
 			{

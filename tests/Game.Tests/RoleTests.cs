@@ -122,10 +122,13 @@ namespace Game.Tests
             TestGame.pump(() => TestGame.view<RoleInfoWindow>("RoleInfoWindow").txtName.text == name);
             Assert.Equal(ghost.PetId, roles.currentSelectedRole.RoleId);
 
+            int power = roles.currentSelectedRole.info.FightPower;
             mvc.sendCommand<ScopeEquipCommand>(new BagItemVO { position = 1, dataType = BagItemVO.EquipDataType.PET });
             TestGame.click("RoleSwitchEquipWindow", "bnSwitch");
             TestGame.pump(() => roles.currentSelectedRole.getEquip(1) != null);
             Assert.Null(roles.allRoles[0].getEquip(1));
+            // the ghost's power counts what it wears
+            TestGame.pump(() => TestGame.view<RoleInfoWindow>("RoleInfoWindow").txtPower.text == "战力:" + (power + roles.currentSelectedRole.getEquip(1).info.ItemFightPower));
 
             mvc.sendCommand<UnwearEquipCommand>(roles.currentSelectedRole.getEquip(1));
             TestGame.pump(() => roles.currentSelectedRole.getEquip(1) == null);
@@ -182,11 +185,34 @@ namespace Game.Tests
             TestGame.pump(() => tower.HasGetReward && !floor(0).bnGetWard.visible && bag.getItemCounts(500060) == 1);
             Assert.True(floor(0).getChildByName("fightUI/txtRewardFlag").visible);
 
+            // three fast-fight reports take the role to level 4: floors 2 to 4 pass, the top floor 5 is next
+            for (int i = 0; i < 3; i++)
+                mvc.fetchModel<BattleModel>().requestFightReport(1);
+            TestGame.pump(() => main.level == 4);
+            for (int layer = 3; layer <= 5; layer++)
+            {
+                TestGame.click("HeroTowerWindow", "bnFastFight");
+                TestGame.pump(() => tower.CurrentTowerLayer == layer);
+            }
+            TestGame.click("HeroTowerWindow", "bnFastFight");
+            TestGame.pump(() => toasted("[FF0000]战力不足，无法通过第5层[-]"));
+            TestGame.frames();
+            Assert.Equal("本关奖励", floor(4).txtTitle.text);
+            Assert.False(floor(4).bnGetWard.visible);
+
+            // at level 5 the top floor passes: it shows cleared, with its own reward
+            mvc.fetchModel<BattleModel>().requestFightReport(1);
+            TestGame.pump(() => main.level == 5);
+            TestGame.click("HeroTowerWindow", "bnFastFight");
+            TestGame.pump(() => floor(4).txtTitle.text == "累积奖励" && floor(4).bnGetWard.visible);
+            TestGame.click("HeroTowerWindow", "bnGetReward");
+            TestGame.pump(() => toasted("[00FF00]获得经验：500[-]") && tower.HasGetReward);
+
             TestGame.click("HeroTowerWindow", "bnRank");
             HeroTowerRankWindow rank = TestGame.view<HeroTowerRankWindow>("HeroTowerRankWindow");
             TestGame.pump(() => rank.listRank.numItems > 0);
             HeroTowerListCell first = (HeroTowerListCell)rank.listRank.items[0];
-            Assert.Equal("1", first.txtFloor.text);
+            Assert.Equal("5", first.txtFloor.text);
             Assert.EndsWith(main.nickName, first.txtName.text);
         }
 
