@@ -94,6 +94,10 @@ namespace game
             {
                 mvc.registerPart("GodMonsterDevourWindow/food" + i, typeof(GodMonsterDevourCell));
             }
+            // the two sexes are one group, male at first; the bag opens on its equips
+            mvc.registerToggle("CreateRoleWindow/sex1", 1, true);
+            mvc.registerToggle("CreateRoleWindow/sex2", 1, false);
+            mvc.registerToggle("BagWindow/tabEquip", 0, true);
 
             mvc.registerListItem("LoginServerListWindow/listServers", typeof(LoginServerItem));
             mvc.registerListItem("BagWindow/listItems", typeof(BagItemCell));

@@ -3,6 +3,8 @@
 // one handled between two frames, each answered by "> ok" or "> error: ...":
 //   click VIEW [PATH]        a tap: SendMessage("OnClick") on VIEW's child at PATH ("." or none: VIEW itself)
 //   type VIEW PATH TEXT      text typed into the input (or label) at PATH
+//   drag VIEW PATH DX        a drag that ends: the object at PATH moved by DX along x, then VIEW's scroll view
+//                            reports that it stopped moving (onStoppedMoving)
 //   open VIEW                what a main screen button wired in a prefab does: OpenWindowCommand with VIEW
 //   screen                   the renderer's stand-in: every shown view with its labels, sprites, inputs and toggles
 //   back                     the device's back key, held for one frame (Input.GetKey(KeyCode.Escape))
@@ -11,6 +13,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -72,6 +75,7 @@ static class Program
             {
                 case "click": click(words); break;
                 case "type": type(words); break;
+                case "drag": drag(words); break;
                 case "open":
                     if (words.Length < 2) throw new CommandError("no view named");
                     MVCCharge.Instance.sendCommand<OpenWindowCommand>(new WindowVO(words[1], null));
@@ -123,6 +127,17 @@ static class Program
         UILabel label = go.GetComponent<UILabel>();
         if (label == null) throw new CommandError(words[2] + " holds no input or label");
         label.text = text;
+    }
+
+    static void drag(string[] words)
+    {
+        float dx;
+        if (words.Length < 4 || !float.TryParse(words[3], NumberStyles.Float, CultureInfo.InvariantCulture, out dx)) throw new CommandError("drag VIEW PATH DX");
+        Transform moved = target(words).transform;
+        UIScrollView[] scrollViews = MVCCharge.Instance.fetchView(words[1]).GetComponentsInChildren<UIScrollView>();
+        if (scrollViews.Length == 0) throw new CommandError(words[1] + " holds no scroll view");
+        moved.localPosition += new Vector3(dx, 0, 0);
+        if (scrollViews[0].onStoppedMoving != null) scrollViews[0].onStoppedMoving();
     }
 
     static void screen()

@@ -65,7 +65,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LoadSplitsEquipsAndItemsAndSortsItems()
+        public void LoadSplitsEquipsAndItemsAndTheWindowOpensOnTheEquips()
         {
             Assert.Equal(50, bag.PackSize);
             Assert.Equal(7, bag.allEquips.Count);
@@ -74,6 +74,12 @@ namespace Game.Tests
             Assert.Equal("物攻 30-60", equip(100102).mainPropDesc);
             Assert.False(bag.checkBagFull(42));
             Assert.True(bag.checkBagFull(43));
+
+            // the window opens on the equips
+            mvc.sendCommand<OpenWindowCommand>(new WindowVO("BagWindow", null));
+            BagWindow window = TestGame.view<BagWindow>("BagWindow");
+            Assert.Equal(bag.getEquipsForBag(0), window.listItems.items.Select(it => it.data));
+            Assert.Equal("7/50", window.txtSize.text);
         }
 
         [Fact]

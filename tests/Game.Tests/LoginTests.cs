@@ -101,7 +101,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void EmptyOrTakenRoleNameIsRefused()
+        public void EmptyOrTakenRoleNameIsRefusedAndTheChosenSexAndProfessionAreMade()
         {
             TestGame.enterGame("dave");
             TestGame.boot();
@@ -114,12 +114,24 @@ namespace Game.Tests
             TestGame.type("CreateRoleWindow", "txtName", "dave");
             TestGame.click("CreateRoleWindow", "BnStart");
             expectAlert("创建角色失败", "该名字已被使用");
+            CreateRoleWindow window = TestGame.view<CreateRoleWindow>("CreateRoleWindow");
+            Assert.True(window.sex1.value);
+            Assert.False(window.bnLeft.visible);
+            TestGame.click("CreateRoleWindow", "sex2");
+            Assert.False(window.sex1.value);
+            TestGame.drag("CreateRoleWindow", "roles", -500);
+            Assert.True(window.bnLeft.visible && window.bnRight.visible);
+            TestGame.drag("CreateRoleWindow", "roles", -500);
+            Assert.False(window.bnRight.visible);
             TestGame.click("CreateRoleWindow", "BnRandom");
             TestGame.click("CreateRoleWindow", "BnStart");
             TestGame.pump(() => TestGame.entered);
 
             Assert.NotEqual("dave", main.roleInfo.NickName);
             Assert.NotEmpty(main.roleInfo.NickName);
+            Assert.Equal(2, main.roleInfo.Sex);
+            Assert.Equal(3, main.roleInfo.Profession);
+            Assert.Equal(6, main.roleInfo.Figure);
         }
 
         [Fact]

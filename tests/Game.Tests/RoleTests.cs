@@ -102,8 +102,7 @@ namespace Game.Tests
             BagItemVO purse = bag.allItems.Find(i => i.cdata.name == "银币袋");
             int coin = main.coin;
             open("BagWindow");
-            // the equip tab on, then off: the item tab
-            TestGame.click("BagWindow", "tabEquip");
+            // the equip tab, on at first, off: the item tab
             TestGame.click("BagWindow", "tabEquip");
             WList list = TestGame.view<BagWindow>("BagWindow").listItems;
             TestGame.click("BagWindow", "listItems/item" + list.items.FindIndex(it => it.data == purse));

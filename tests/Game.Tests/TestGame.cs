@@ -188,6 +188,18 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>
+        /// A drag that ends, as the player does: the object at the path in the view moved by dx along x, then the
+        /// view's scroll view reports that it stopped moving.
+        /// </summary>
+        public static void drag(string view, string path, float dx)
+        {
+            frames();
+            WWindow window = MVCCharge.Instance.fetchView(view);
+            window.getChildObjectByName(path).transform.localPosition += new Vector3(dx, 0, 0);
+            window.GetComponentsInChildren<UIScrollView>()[0].onStoppedMoving();
+        }
+
         private static int _freePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);

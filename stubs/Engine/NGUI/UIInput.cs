@@ -1,5 +1,7 @@
-// Stand-in for NGUI's UIInput, UIToggle, UIScrollView and UIPanel: they hold their values. A tap on a toggle
-// (SendMessage "OnClick") flips it; a change of value runs onChange with UIToggle.current set.
+// Stand-in for NGUI's UIInput, UIToggle, UIScrollView and UIPanel: they hold their values. A toggle with
+// startsActive turns on at its Start; one turned on turns off the others of its group (0: none). A tap on a
+// toggle (SendMessage "OnClick") flips it, except one on in a group; a change of value runs onChange with
+// UIToggle.current set.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -12,6 +14,10 @@ public class UIToggle : MonoBehaviour
 {
     public static UIToggle current;
 
+    public int group;
+
+    public bool startsActive;
+
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     [SerializeField] bool m_value;
@@ -22,6 +28,16 @@ public class UIToggle : MonoBehaviour
         set
         {
             if (m_value == value) return;
+            if (value && group != 0)
+            {
+                foreach (GameObject root in EngineLoop.roots)
+                {
+                    foreach (UIToggle other in root.GetComponentsInChildren<UIToggle>())
+                    {
+                        if (other.group == group) other.value = false;
+                    }
+                }
+            }
             m_value = value;
             UIToggle before = current;
             current = this;
@@ -30,9 +46,14 @@ public class UIToggle : MonoBehaviour
         }
     }
 
+    void Start()
+    {
+        if (startsActive) value = true;
+    }
+
     void OnClick()
     {
-        value = !value;
+        if (group == 0 || !value) value = !value;
     }
 }
 

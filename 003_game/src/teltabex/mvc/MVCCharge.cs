@@ -20,6 +20,7 @@ namespace teltabex.mvc
         private Dictionary<string, WWindow> m_views = new Dictionary<string, WWindow>();
         private Dictionary<string, Type> m_itemClasses = new Dictionary<string, Type>();
         private Dictionary<string, Type> m_partClasses = new Dictionary<string, Type>();
+        private Dictionary<string, KeyValuePair<int, bool>> m_toggles = new Dictionary<string, KeyValuePair<int, bool>>();
         private List<IWSingleton> m_singletons = new List<IWSingleton>();
 
         public static MVCCharge Instance
@@ -87,6 +88,15 @@ namespace teltabex.mvc
             m_partClasses[partPath] = partClass;
         }
 
+        /// <summary>
+        /// The group (0: none) and starting state that a view's prefab gives one of its toggles, by the toggle's
+        /// path under its window, e.g. "CreateRoleWindow/sex1".
+        /// </summary>
+        public void registerToggle(string togglePath, int group, bool startsActive)
+        {
+            m_toggles[togglePath] = new KeyValuePair<int, bool>(group, startsActive);
+        }
+
         internal Type getListItemClass(string listPath)
         {
             Type itemClass;
@@ -118,6 +128,16 @@ namespace teltabex.mvc
                 }
             }
             view = (WWindow)go.AddComponent(viewClass);
+            // set after the view is added: its Start, which binds their onChange, runs before theirs
+            foreach (KeyValuePair<string, KeyValuePair<int, bool>> toggle in m_toggles)
+            {
+                if (toggle.Key.StartsWith(viewName + "/"))
+                {
+                    UIToggle part = go.transform.Find(toggle.Key.Substring(viewName.Length + 1)).GetComponent<UIToggle>();
+                    part.group = toggle.Value.Key;
+                    part.startsActive = toggle.Value.Value;
+                }
+            }
             go.SetActive(false);
             m_views[viewName] = view;
             return view;
