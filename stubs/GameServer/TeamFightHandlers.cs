@@ -19,7 +19,10 @@ namespace GameServer
 			on<MsgGetTeamFightData>(4509, (s, req) =>
 			{
 				var t = teamOf(s.role);
-				var r = new MsgGetTeamFightResult { Result = "TRUE", TeamFightResidue = t.residue, TeamResetFreeResidue = t.resetFree, TeamResetResidue = t.reset, TeamFightRecoveryStartTime = t.recoverStart, TeamFightData = new StructTeamFightData() };
+				var r = new MsgGetTeamFightResult { Result = "TRUE", TeamFightResidue = t.residue, TeamResetFreeResidue = t.resetFree, TeamResetResidue = t.reset, TeamFightRecoveryStartTime = t.recoverStart };
+				// no stage data until a stage has been fought
+				if (t.stages.Count > 0)
+					r.TeamFightData = new StructTeamFightData();
 				foreach (var stage in t.stages)
 					r.TeamFightData.FightDatas.Add(new StructTeamFightData.TeamFightData { TeamFightGuanQia = stage.Key, TeamFightTimes = stage.Value });
 				return r;

@@ -71,12 +71,20 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>
+        /// The badges that `screen` lists under TopLayer/MainBottomBarView: the sprites shown under the view.
+        /// </summary>
+        private static string[] badges
+        {
+            get { return Array.ConvertAll(bar.GetComponentsInChildren<UISprite>(), s => s.name); }
+        }
+
         [Fact]
         public void TheMainScreenShowsItsBadgesAfterEnteringTheGame()
         {
-            Assert.NotNull(bar);
-            TestGame.pump(() => bar.betterEquipTip.visible);
-            Assert.False(bar.bagFullTip.visible);
+            // a better equip in the bag, the free recruit due, and the stand-in server's world boss alive
+            TestGame.pump(() => badges.Length == 3);
+            Assert.Equal(new[] { "betterEquipTip", "ghostAltarTip", "worldBOssTip" }, badges);
         }
 
         [Fact]
@@ -177,9 +185,12 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheBetterEquipBadgeGoesOnceTheBestEquipsAreWorn()
+        public void TheAltarAndBetterEquipBadgesGoOnceRecruitedAndTheBestEquipsWorn()
         {
-            TestGame.pump(() => bar.betterEquipTip.visible);
+            TestGame.pump(() => badges.Length == 3);
+            mvc.sendCommand<OpenWindowCommand>(new WindowVO("GhostWindow", null));
+            TestGame.click("GhostWindow", "bnExtract1");
+            TestGame.pump(() => Array.IndexOf(badges, "ghostAltarTip") < 0);
             foreach (int pos in new[] { 1, 2, 3, 6, 8 })
             {
                 bag.postionForEquip = pos;
@@ -187,7 +198,7 @@ namespace Game.Tests
                 TestGame.pump(() => roles.allRoles[0].getEquip(pos) != null);
             }
             TestGame.pump(() => !roles.hasBetterEquips);
-            Assert.False(bar.betterEquipTip.visible);
+            Assert.Equal(new[] { "worldBOssTip" }, badges);
         }
 
         [Fact]
@@ -196,43 +207,50 @@ namespace Game.Tests
             bag.PackSize = 3;
             bag.postionForEquip = 1;
             roles.tryUseEquip(bag.getEquipsByBodyType(main.roleInfo.Profession, 1, true)[0]);
-            TestGame.pump(() => bar.bagFullTip.visible);
+            TestGame.pump(() => Array.IndexOf(badges, "bagFullTip") >= 0);
         }
 
         [Fact]
         public void TheGodMonsterBadgeWaitsForItsFunction()
         {
-            bar.godMonsterTip.visible = false;
             bar._onGodMonsterTip(true);
-            Assert.False(bar.godMonsterTip.visible);
+            Assert.DoesNotContain("godMonsterTip", badges);
             main.roleInfo.Level = 34;
             bar._onGodMonsterTip(true);
-            Assert.True(bar.godMonsterTip.visible);
+            Assert.Contains("godMonsterTip", badges);
         }
 
         [Fact]
         public void TheDragonCityBadgeShowsWithFullTriesAndAStageLeft()
         {
+            // a new role: all tries, no stage fought, so no stage data
             DragonCityModel dc = mvc.fetchModel<DragonCityModel>();
             dc.requestTeamFightInfo();
             TestGame.pump(() => dc.DragonCityInfo != null);
-            Assert.False(bar.dragonCityTip.visible);
+            Assert.Null(dc.DragonCityInfo.TeamFightData);
+            Assert.Contains("dragonCityTip", badges);
 
             MsgGetTeamFightResult info = new MsgGetTeamFightResult { TeamFightResidue = dc.maxTimes };
             dc.DragonCityInfo = info;
-            dc.updateBinding("DragonCityInfo");
-            Assert.True(bar.dragonCityTip.visible);
-
             info.TeamFightData = new StructTeamFightData();
             info.TeamFightData.FightDatas.Add(new StructTeamFightData.TeamFightData { TeamFightGuanQia = 5200001, TeamFightTimes = 3 });
             dc.updateBinding("DragonCityInfo");
-            Assert.False(bar.dragonCityTip.visible);
+            Assert.DoesNotContain("dragonCityTip", badges);
             info.TeamFightData.FightDatas[0].TeamFightTimes = 1;
             dc.updateBinding("DragonCityInfo");
-            Assert.True(bar.dragonCityTip.visible);
+            Assert.Contains("dragonCityTip", badges);
             info.TeamFightResidue = dc.maxTimes - 1;
             dc.updateBinding("DragonCityInfo");
-            Assert.False(bar.dragonCityTip.visible);
+            Assert.DoesNotContain("dragonCityTip", badges);
+        }
+
+        [Fact]
+        public void TheGuildBadgeShowsASignInDueOnceInAGuild()
+        {
+            GuildTests.createGuild("星辰");
+            TestGame.click("SociatyWindow", "bnCloseWindow");
+            GuildTests.open("SociatyWindow");
+            TestGame.pump(() => Array.IndexOf(badges, "mSociatyTip") >= 0);
         }
     }
 }

@@ -34,6 +34,13 @@ namespace game.modules.mainModule.commands
             mvcCharge.fetchModel<RoleModel>().requestAllRolesInfo();
             GameObject mainView = new GameObject("MainBottomBarView");
             mainView.AddComponent<AudioSource>();
+            // the prefab's badges: sprites, hidden until their bindings show them
+            foreach (string tip in new[] { "betterEquipTip", "HavePetTip", "newGhostTip", "bagFullTip", "mSociatyTip", "newMineTip", "ghostAltarTip", "worldBOssTip", "godMonsterTip", "dragonCityTip" })
+            {
+                GameObject badge = mainView.transform.Find(tip).gameObject;
+                badge.AddComponent<UISprite>();
+                badge.SetActive(false);
+            }
             mainView.AddComponent<MainBottomBarView>();
             BattleControl.Instance.requestOfflineReport();
             BattleControl.Instance.startCheckOnlineReport(6 * 1000);
