@@ -35,7 +35,7 @@ namespace game.modules.dragonCity.models
         /// </summary>
         public List<int> fightMemberIds;
         /// <summary>
-        /// Once set, it is never cleared, so every later member reply also shows the refresh toast.
+        /// Set by a refresh and cleared by its reply, so only that reply shows the refresh toast.
         /// </summary>
         private bool m_bRefresh = false;
 		private WTimer m_CDTime;
@@ -115,6 +115,7 @@ namespace game.modules.dragonCity.models
                 updateBinding("DragonCityMember");
                 if(m_bRefresh==true){
                     PopUpTextManager.getInstance().add("[00FF00]刷新成功[-]");
+                    m_bRefresh = false;
                 }
             }else
                 PopUpTextManager.getInstance().add(this.DragonCityMember.ResultMsg);

@@ -61,9 +61,9 @@ namespace game.modules.loginModule.views
             Hashtable defaultServer = (Hashtable)m_arServers[0];
             for (int i = 0; i < m_arServers.Count; ++i)
             {
-                defaultServer = (m_arServers[i] as Hashtable);
-                if (int.Parse(defaultServer["id"] + string.Empty) == serverId)
+                if (int.Parse((m_arServers[i] as Hashtable)["id"] + string.Empty) == serverId)
                 {
+                    defaultServer = (m_arServers[i] as Hashtable);
                     break;
                 }
             }

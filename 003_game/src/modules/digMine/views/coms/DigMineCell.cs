@@ -176,9 +176,11 @@ namespace game.modules.digMine.views.coms
                     doneFlag.visible = false;
                 }
                 this.mButton.gameObject.SetActive(true);
+                bn_Bomb.visible = true;
             }
             else
             {
+                mWTimer.stop();
                 this.mButton.gameObject.SetActive(false);
                 this.txtSpeedUpCost.text = string.Empty;
                 // A locked mine shows its unlock level in the CD label and hides all actions.

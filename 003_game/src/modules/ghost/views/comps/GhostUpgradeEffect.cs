@@ -31,6 +31,9 @@ namespace game.modules.ghost.views.comps
 			
 			txtName.text = strRoleName;
 			this.visible = true;
+			// The settle tween left from an earlier show goes first, so only the pop-in drives the scale.
+			if (avatar.gameObject.GetComponent<TweenScale>() != null)
+				Destroy(avatar.gameObject.GetComponent<TweenScale>());
 			TweenScale _tweenScale = avatar.gameObject.AddComponent<TweenScale>();
 			_tweenScale.from = new Vector3(0, 0, 1);
 			_tweenScale.to = new Vector3(1.3f, 1.3f, 1.3f);

@@ -56,6 +56,7 @@ namespace game.modules.heroTower.views.comps
                     roleIcon.gameObject.SetActive(false);
                     spTitleBg.color = new UnityEngine.Color(0xD1 / 255.0f, 0x5a / 255.0f, 0x1a / 255.0f);
                     txtRewards.text = string.Format("[FECE6E]经验：[-]{0}\n银币：{1}", _mData.fastFightExp, _mData.fastFightMoney);
+                    txtRewards2.gameObject.SetActive(true);
                     txtRewards2.text = "升品石:" + _mData.fastFightItemCount;
                     if (mHeroTowerModel.HasGetReward)
                     {//已领取

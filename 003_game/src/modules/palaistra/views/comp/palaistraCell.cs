@@ -33,6 +33,7 @@ namespace game.modules.palaistra.views.comp
 		private UILabel mZhanli;
 		private UILabel mName;
 		private int m_roleID;
+		private WTimer m_showTimer;
 		
 		public palaistraCell():base()
 		{
@@ -100,7 +101,10 @@ namespace game.modules.palaistra.views.comp
 			
 			// Staggers entries by 150 ms per list index, e.g. index 3 appears after 450 ms.
 			uint delay_time = (uint) (this.indexOfList*150);
-			WTimerManager.Instance.addTimeout(_doShow,delay_time,null);
+			// A show still pending from earlier data is dropped, so one scale tween runs.
+			if(m_showTimer != null)
+				m_showTimer.dispose();
+			m_showTimer = WTimerManager.Instance.addTimeout(_doShow,delay_time,null);
 		}
 		
 		private void _doShow(object para)

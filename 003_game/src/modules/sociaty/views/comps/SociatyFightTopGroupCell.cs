@@ -41,6 +41,8 @@ namespace game.modules.sociaty.views.comps
             // Placeholder names first; a slot with no clan keeps "尚未产生".
             txtSociatyName1.text = "尚未产生";
             txtSociatyName2.text = "尚未产生";
+            spSelf1.SetActive(false);
+            spSelf2.SetActive(false);
             // Screen data, when set, takes precedence over groupVO.
             if (_groupData != null)
             {
@@ -49,8 +51,6 @@ namespace game.modules.sociaty.views.comps
                 txtSociatyName1.text = _groupData.FightGuild[0].GuildName;
                 if (_groupData.FightGuild[0].GuildId == model.societyInfo.GuildId)
                 {
-                    // Markers are only switched on here, never off, so a reused cell keeps markers
-                    // from earlier data.
                     spSelf1.SetActive(true);
                 }
                 if (_groupData.FightGuild.Count > 1)

@@ -37,8 +37,7 @@ namespace game.modules.sociaty.views.comps
 			txtMemberCount.text = string.Format("人数{0}/{1}", dt.GuildRoleCounts,dt.GuildRoleCountsMax);
 			txtPower.text = "战力:" + dt.GuildFightPower;
 
-			// A full guild hides the join button, but the request check below sets bnJoin active
-			// again, so the request state wins.
+			// A full guild hides the join button; the request check below keeps it hidden.
 			if (dt.GuildRoleCounts == dt.GuildRoleCountsMax)
 			{
 				getChildByName("bnJoin").visible = false;
@@ -58,7 +57,7 @@ namespace game.modules.sociaty.views.comps
 			}
 			else
 			{
-				getChildObjectByName("bnJoin").SetActive(true);
+				getChildObjectByName("bnJoin").SetActive(dt.GuildRoleCounts != dt.GuildRoleCountsMax);
 				getChildObjectByName("bnJoin1").SetActive(false);
 			}
 		}
