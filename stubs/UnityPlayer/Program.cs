@@ -7,7 +7,7 @@
 //                            reports that it stopped moving (onStoppedMoving)
 //   open VIEW                what a main screen button wired in a prefab does: OpenWindowCommand with VIEW
 //   screen                   the renderer's stand-in: every shown view with its labels, sprites, inputs and toggles
-//   back                     the device's back key, held for one frame (Input.GetKey(KeyCode.Escape))
+//   back                     the device's back key, held for one frame (Input.GetKeyDown(KeyCode.Escape))
 //   quit
 // It exits a second after quit, after Application.Quit, or after standard input ends.
 using System;

@@ -121,20 +121,29 @@ namespace Game.Tests
             expectAlert("没有找到该血盟");
         }
 
+        /// <summary>
+        /// The other player leads a new guild, 远方, and the player applies to it from the join window; the
+        /// player's character id, as the leader's request list shows it.
+        /// </summary>
+        private static int applyToTheGuildOf(OtherPlayer other)
+        {
+            other.send(5101, new MsgCreateGuildData { CharacterId = other.id, GuildName = "远方" });
+            Assert.Equal("TRUE", other.read<MsgCreateGuildResult>(5101).Result);
+            open("SociatyWindow");
+            TestGame.click("SociatyWindow", "mainInfoOut/bnJoinSocity");
+            TestGame.type("SociatyJoinWindow", "inputSearch", "1007");
+            TestGame.click("SociatyJoinWindow", "bnSearch");
+            TestGame.pump(() => model.SearchGuildList != null);
+            TestGame.click("SociatyJoinWindow", "list/item0/bnJoin");
+            return other.read<MsgSyncGuildRequestResult>(5115).RequestInfo[0].ChaId;
+        }
+
         [Fact]
         public void AnotherLeaderAcceptsThenPutsThePlayerOut()
         {
             using (OtherPlayer other = new OtherPlayer())
             {
-                other.send(5101, new MsgCreateGuildData { CharacterId = other.id, GuildName = "远方" });
-                Assert.Equal("TRUE", other.read<MsgCreateGuildResult>(5101).Result);
-                open("SociatyWindow");
-                TestGame.click("SociatyWindow", "mainInfoOut/bnJoinSocity");
-                TestGame.type("SociatyJoinWindow", "inputSearch", "1007");
-                TestGame.click("SociatyJoinWindow", "bnSearch");
-                TestGame.pump(() => model.SearchGuildList != null);
-                TestGame.click("SociatyJoinWindow", "list/item0/bnJoin");
-                int me = other.read<MsgSyncGuildRequestResult>(5115).RequestInfo[0].ChaId;
+                int me = applyToTheGuildOf(other);
 
                 other.send(5117, new MsgOperateJoinGuildData { CharacterId = other.id, OperateChaId = me, OperateCode = 1 });
                 SociatyWindow window = TestGame.view<SociatyWindow>("SociatyWindow");
@@ -145,6 +154,35 @@ namespace Game.Tests
                 other.send(5108, new MsgOutGuildMemberData { CharacterId = other.id, OperateChaId = me });
                 TestGame.pump(() => window.mainInfoOut.visible);
                 Assert.Equal(0, model.societyInfo.GuildId);
+            }
+        }
+
+        [Fact]
+        public void ARefusalReachesALaterSessionThatHasNotListedTheGuilds()
+        {
+            using (OtherPlayer other = new OtherPlayer())
+            {
+                int me = applyToTheGuildOf(other);
+
+                TestGame.boot();
+                TestGame.type("LoginWindow", "txtPass", "secret");
+                TestGame.click("LoginWindow", "bnOK");
+                TestGame.pump(() => TestGame.entered);
+                StringWriter log = new ConsoleLog(), errors = new ConsoleLog();
+                TextWriter console = Console.Out, error = Console.Error;
+                Console.SetOut(log);
+                Console.SetError(errors);
+                try
+                {
+                    other.send(5117, new MsgOperateJoinGuildData { CharacterId = other.id, OperateChaId = me, OperateCode = 0 });
+                    TestGame.pump(() => log.ToString().Contains("[toast] 申请公会被拒绝"));
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                    Console.SetError(error);
+                }
+                Assert.Equal("", errors.ToString());
             }
         }
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Net.Sockets;
 using game.modules.battle.views.scripts;
 using game.modules.config.models;
+using game.modules.loginModule.models;
 using game.modules.loginModule.views;
 using game.modules.mainModule.model;
 using game.service.data;
@@ -65,6 +66,7 @@ namespace Game.Tests
             Assert.Equal("alice", main.roleInfo.NickName);
             Assert.Equal(1, main.roleInfo.Level);
             Assert.Equal("alice", PlayerPrefs.GetString("userName"));
+            Assert.Equal("", PlayerPrefs.GetString("passwords"));
             Assert.Equal("2", PlayerPrefs.GetString("lastServer"));
             Assert.True(MVCCharge.Instance.hasModel<ReloginModel>());
             Assert.Single(Directory.GetFiles(Application.persistentDataPath + "/xxtl"));
@@ -79,6 +81,8 @@ namespace Game.Tests
 
             TestGame.boot();
             Assert.Equal("bob", TestGame.view<LoginWindow>("LoginWindow").txtName.text);
+            Assert.Equal("", TestGame.view<LoginWindow>("LoginWindow").txtPass.value);
+            TestGame.type("LoginWindow", "txtPass", "secret");
             TestGame.click("LoginWindow", "bnOK");
             TestGame.pump(() => TestGame.entered || MVCCharge.Instance.hasView("CreateRoleWindow"));
 
@@ -86,6 +90,51 @@ namespace Game.Tests
             Assert.Equal("bob", main.roleInfo.NickName);
             Assert.Equal(written, File.GetLastWriteTimeUtc(db));
             Assert.NotNull(MVCCharge.Instance.fetchModel<CRoleDBModel>().getCollection());
+        }
+
+        [Fact]
+        public void UnreadableCachedTablesAreToldAndTheNextLoginDownloadsThem()
+        {
+            TestGame.enterGame("gil");
+            string db = Directory.GetFiles(Application.persistentDataPath + "/xxtl")[0];
+            File.WriteAllText(db, "{\"broken");
+            TestGame.boot();
+
+            login("gil", "secret");
+            TestGame.pump(() => TestGame.msgBox != null);
+            Assert.StartsWith("读取本地配置缓存出错:", TestGame.msgBox.txtMsg.text);
+            Assert.False(TestGame.shown("LoadingWindow"));
+            TestGame.click("MsgBoxUI", "bnOK");
+            TestGame.click("LoginWindow", "bnOK");
+            TestGame.pump(() => TestGame.entered);
+        }
+
+        [Fact]
+        public void AServerThatCannotBeReachedLeavesTheLoginWindowUsable()
+        {
+            MVCCharge.Instance.fetchModel<LoginModel>().serverForLogin["port"] = 1;
+            login("hal", "secret");
+            TestGame.pump(() => TestGame.msgBox != null);
+            Assert.Equal("链接失败", TestGame.msgBox.txtTitle.text);
+            Assert.False(TestGame.shown("LoadingWindow"));
+
+            // a host name is not an address: no link is tried, and the login is told so
+            TestGame.boot();
+            MVCCharge.Instance.fetchModel<LoginModel>().serverForLogin["ip"] = "localhost";
+            StringWriter log = new ConsoleLog();
+            TextWriter console = Console.Out;
+            Console.SetOut(log);
+            try
+            {
+                login("hal", "secret");
+                TestGame.pump(() => log.ToString().Contains("与游戏服务链接完毕False"));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.False(TestGame.shown("LoadingWindow"));
+            Assert.True(TestGame.shown("LoginWindow"));
         }
 
         [Fact]

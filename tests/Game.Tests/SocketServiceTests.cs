@@ -99,6 +99,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void APacketCutOffByADroppedLinkIsNotContinuedByTheNextLink()
+        {
+            int received = 0;
+            m_service.addCallBack(110, cell => received = cell.getData<MsgSyncRoleGoldResult>().Gold);
+            byte[] packet = new SocketSendCommandCell(110, gold(77)).packageData;
+            m_peer.Send(packet, 10, SocketFlags.None);
+            FieldInfo cell = typeof(SocketSevice).GetField("m_cellReceived", BindingFlags.Instance | BindingFlags.NonPublic);
+            pump(() => cell.GetValue(m_service) != null);
+            m_peer.Close();
+
+            m_connected = false;
+            m_service.connect();
+            m_peer = m_listener.AcceptSocket();
+            pump(() => m_connected);
+            m_peer.Send(packet);
+            pump(() => received != 0);
+            Assert.Equal(77, received);
+        }
+
+        [Fact]
         public void ReplyTimeoutClosesAndCallsTheDisconnectCallback()
         {
             string reason = null;

@@ -5,18 +5,21 @@ namespace UnityEngine
 {
     public static class Input
     {
-        static readonly HashSet<KeyCode> s_down = new HashSet<KeyCode>();
+        // Each key held down, with the frame in which its press counts.
+        static readonly Dictionary<KeyCode, int> s_pressedFrame = new Dictionary<KeyCode, int>();
 
-        public static bool GetKey(KeyCode key)
+        // True in the first frame that the key is held.
+        public static bool GetKeyDown(KeyCode key)
         {
-            return s_down.Contains(key);
+            int frame;
+            return s_pressedFrame.TryGetValue(key, out frame) && frame == Time.frameCount;
         }
 
-        // Stand-in only: presses (true) or releases (false) a key.
+        // Stand-in only: presses (true) or releases (false) a key; a press counts from the next frame.
         public static void setKey(KeyCode key, bool down)
         {
-            if (down) s_down.Add(key);
-            else s_down.Remove(key);
+            if (!down) s_pressedFrame.Remove(key);
+            else if (!s_pressedFrame.ContainsKey(key)) s_pressedFrame[key] = Time.frameCount + 1;
         }
     }
 

@@ -17,6 +17,9 @@ namespace UnityEngine
 
         public static float timeScale { get; set; } = 1f;
 
+        // Frames run so far.
+        public static int frameCount { get; private set; }
+
         public static float realtimeSinceStartup { get { return (float)s_clock.Elapsed.TotalSeconds; } }
 
         internal static void nextFrame()
@@ -25,6 +28,7 @@ namespace UnityEngine
             deltaTime = (float)Math.Min(now - s_lastFrame, 1.0 / 3) * timeScale;
             s_lastFrame = now;
             time += deltaTime;
+            frameCount++;
         }
     }
 }

@@ -157,7 +157,7 @@ public class SocketSevice
     {
         m_ip = ip;
         m_port = port;
-        // Errors here are only logged, so a missing ip or port does not reach the caller.
+        // Errors here are logged and told to the connected callback as a failure.
         try
         {
             connect();
@@ -165,6 +165,10 @@ public class SocketSevice
         catch (Exception e)
         {
             NGUIDebug.Log(new object[] { "链接游戏服务器出错:" + e.Message });
+            if (connectedCallBack != null)
+            {
+                connectedCallBack(false);
+            }
         }
     }
 
@@ -218,6 +222,10 @@ public class SocketSevice
                     MsgBoxUI ui = MsgBox.alert(msg, "链接失败", _onDeicdeRetry, string.Empty, null);
                     ui.setOKLabel("重 试");
                     LockLayer.Instance.unlockAll();
+                    if (connectedCallBack != null)
+                    {
+                        connectedCallBack(false);
+                    }
                 }
                 break;
             case ConnectionState.SUCCESS:
@@ -273,6 +281,8 @@ public class SocketSevice
             m_threadReceived.Abort();
             m_threadReceived = null;
         }
+        // A packet cut off by the earlier link is dropped, so the new link's bytes start a fresh one.
+        m_cellReceived = null;
         // Parsing runs on the worker thread, but callbacks are dispatched from the frame loop.
         EnterFrame.Instance.add(_scopeCmdReceived, null);
         m_threadReceived = new Thread(_receiveData);
@@ -292,27 +302,37 @@ public class SocketSevice
             return;
         }
         // Polls Available with no wait, so the thread keeps spinning while no data has arrived.
-        while (true)
+        // A socket closed under it by a failed send ends the thread.
+        try
         {
-            int availableLen = m_socket.Available;
-            if (availableLen > 0)
+            while (true)
             {
-                byte[] arBytes = new byte[availableLen];
-                m_socket.Receive(arBytes);
-                try
+                int availableLen = m_socket.Available;
+                if (availableLen > 0)
                 {
-                    _parsePackage(arBytes);
-                }
-                catch (InvalidDataException e)
-                {
-                    NGUIDebug.Log(new object[] { "解析服务器命令包出错:" + e.Message });
-                    // The partial packet is thrown away, because once the stream is out of step
-                    // later bytes cannot be parsed.
-                    m_cellReceived = null;
-                    m_socket.Close();
-                    return;
+                    byte[] arBytes = new byte[availableLen];
+                    m_socket.Receive(arBytes);
+                    try
+                    {
+                        _parsePackage(arBytes);
+                    }
+                    catch (InvalidDataException e)
+                    {
+                        NGUIDebug.Log(new object[] { "解析服务器命令包出错:" + e.Message });
+                        // The partial packet is thrown away, because once the stream is out of step
+                        // later bytes cannot be parsed.
+                        m_cellReceived = null;
+                        m_socket.Close();
+                        return;
+                    }
                 }
             }
+        }
+        catch (ObjectDisposedException)
+        {
+        }
+        catch (SocketException)
+        {
         }
     }
 

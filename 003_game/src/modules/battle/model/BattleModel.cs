@@ -710,9 +710,9 @@ namespace game.modules.battle.model
 		public CbuffVO getEventBuffInfo()
 		{
 			CbuffDBModel cBuffmodel = mvcCharge.fetchModel<CbuffDBModel>();
-			// The buff is returned only while rounds are left on it; at zero rounds it counts as
-			// ended and null is returned.
-			if(eventBuffInfo.EventBuff.BuffRound > 0)//战斗结束Buff取消
+			// The buff is returned only while rounds are left on it; at zero rounds, or before any
+			// buff has arrived, it counts as ended and null is returned.
+			if(eventBuffInfo != null && eventBuffInfo.EventBuff.BuffRound > 0)//战斗结束Buff取消
 			{
 				return cBuffmodel.getCbuffVO(eventBuffInfo.EventBuff.BuffId);
 			}

@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using teltabex.common.models;
 using ComponentAce.Compression.Libs.zlib;
 using teltabex.assistants.manager;
+using teltabex.assistants.ui;
 using game.common.commands;
 using game.common.consts;
 
@@ -152,8 +153,17 @@ namespace game.modules.config.models
         private void _readLocalDB( object obj )
         {
             string strFile = obj.ToString();
-            string strJson = File.ReadAllText(strFile);
-            _decodeJsonDB(strJson);       
+            try
+            {
+                string strJson = File.ReadAllText(strFile);
+                _decodeJsonDB(strJson);
+            }
+            catch (Exception e)
+            {
+                // The unreadable cache is dropped, so the next login downloads the tables again.
+                File.Delete(strFile);
+                m_strDBError = "读取本地配置缓存出错:" + e.Message;
+            }
         }
 
         private void _onDBLoaded( object objData )
@@ -176,6 +186,10 @@ namespace game.modules.config.models
             {
                 NGUIDebug.Log(m_strDBError);
                 EnterFrame.Instance.remove(_checkDBEncodingOrReading);
+                // The loading goes and the player is told, so the login can be tried again.
+                sendCommand<ShowLoadingCommand>();
+                MsgBox.alert(m_strDBError, "提示");
+                m_strDBError = null;
             }
         }
 
@@ -212,11 +226,13 @@ namespace game.modules.config.models
                 {
                     File.Delete(strFileDb);
                 }
-                StreamWriter s = File.CreateText(strFileDb);
-                s.Write(strJson);
-                s.Flush();
-                s.Close();
-                s.Dispose();
+                using (StreamWriter s = File.CreateText(strFileDb))
+                {
+                    s.Write(strJson);
+                    s.Flush();
+                    s.Close();
+                    s.Dispose();
+                }
             }
             catch (Exception e)
             {
@@ -230,6 +246,8 @@ namespace game.modules.config.models
             }
             catch (Exception e)
             {
+                // The cached copy holds the same bad text, so it is dropped too.
+                File.Delete(m_strFilePath + "/" + WWW.EscapeURL(m_strDbUrl));
                 m_strDBError = "解析DBJSon出错:" + e.Message;
             }        
         }

@@ -122,6 +122,11 @@ namespace game.modules.loginModule.models
                 NGUIDebug.Log("发送登录游戏逻辑服务器:" + login_name);
                 sendSocket(SocketCommands.LOGIN, m_lgData);
             }
+            else
+            {
+                // The socket service has told of the failure; the loading shown by connectServer goes.
+                this.sendCommand<ShowLoadingCommand>();
+            }
         }
 
         /// <summary>
@@ -135,9 +140,10 @@ namespace game.modules.loginModule.models
             NGUIDebug.Log("登录游戏服务器返回:" + m_msgLogin.LoginResult);
             if (m_msgLogin.LoginResult == "True")
             {
-                //保存账号密码
+                //保存账号
+                // The password is not kept on the device; one kept by an earlier login is cleared.
                 PlayerPrefs.SetString("userName", m_lgData.UserAccount);
-                PlayerPrefs.SetString("passwords", m_lgData.UserPassWord);
+                PlayerPrefs.SetString("passwords", string.Empty);
                 PlayerPrefs.SetString("lastServer", m_objServer["id"].ToString());
                 PlayerPrefs.Save();
                 m_platModel.gameServer = m_objServer;

@@ -509,9 +509,9 @@ namespace game.modules.mainModule.model {
                 int num = (level - 1) * 1500 + 20000;//根据等级得到的现在银币
                 // Remaining purchases today are the VIP level's buyMoney minus those already used.
                 int maxTimes = mvcCharge.fetchModel<CvipDBModel>().getCvipVO(roleInfo.VipLevel).buyMoney - BuyCoinTimes;
-                string nextMoonyhasUseYuanBao = mvcCharge.fetchModel<StoreModel>().GetExpendDicToString(3, maxTimes + 1);//根据基础配置得出花费元宝
+                string nextMoonyhasUseYuanBao = mvcCharge.fetchModel<StoreModel>().GetExpendDicToString(3, BuyCoinTimes + 1);//根据基础配置得出花费元宝
                 string word = string.Format("购买[ff9812]{0}[-]银币需消耗[ff9812]{1}[-]\n你确定要购买[ff9812]{2}[-]银币?\n\n你当前的VIP等级是[ff9812]{4}[-]，今日还可购买[ff9812]{3}[-]次",
-                    num, nextMoonyhasUseYuanBao, num, BuyCoinTimes, vipInfo.Level);
+                    num, nextMoonyhasUseYuanBao, num, maxTimes, vipInfo.Level);
                 return word;
             };
             data.mSureFunl = () =>

@@ -64,8 +64,8 @@ namespace game.modules.platform.model
 		protected override void _initModel()
 		{
 			base._initModel();
-			// Checks Escape every frame, which is the Android back key, so it can show the
-			// platform exit dialog.
+			// Checks Escape every frame, which is the Android back key, so a press shows the
+			// platform exit dialog once.
 			EnterFrame.Instance.add(new EnterFrame.CallBackDelegate(_loopCheck), null);
 			// Message 905 is an account notice; the socket is closed with the server's text.
 			addSocketCallBack(905, new SocketSevice.SocketCallBackDelegate(_onAccountError));
@@ -79,7 +79,7 @@ namespace game.modules.platform.model
 
 		private void _loopCheck(object objParam)
 		{
-			if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape))
+			if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
 			{
 				_exitPlat();
 			}

@@ -320,6 +320,7 @@ namespace game.modules.sociaty.model
 			cSocietyData = GuildDB.getCGuildVO(societyInfo.GuildLevel);
 
 			updateBinding("societyInfo");
+			updateBinding("notice");
 		}
 		
 		public void requestMySociety()
@@ -866,13 +867,14 @@ namespace game.modules.sociaty.model
 			
 			if (resData.Result == "TRUE")
 			{
-				// RequestResult 0 means rejected, so the list page is reloaded to clear the
-				// pending mark. 1 means accepted and 3 means removed from the guild. Any other
+				// RequestResult 0 means rejected, so the list page, once fetched, is reloaded to clear
+				// the pending mark. 1 means accepted and 3 means removed from the guild. Any other
 				// value is ignored.
 				if (resData.RequestResult == 0)
 				{
 					PopUpTextManager.getInstance().add("申请公会被拒绝");
-					requestGuildList(GuildList.GuildPageIndex);
+					if (GuildList != null)
+						requestGuildList(GuildList.GuildPageIndex);
 				}
 				else if (resData.RequestResult == 1)
 				{

@@ -56,9 +56,11 @@ namespace game.modules.ghost.views.comps
 			if (info.FightFlg == 0)
 			{
 				spFighting.gameObject.SetActive(false);
+				bnSell.visible = true;
 			}
 			else
 			{
+				spFighting.gameObject.SetActive(true);
 				bnSell.visible = false;
 			}
 
@@ -67,6 +69,10 @@ namespace game.modules.ghost.views.comps
 			if (info.CyLevel > 0)
 			{
 				txtSellLabel.text = "重生";
+			}
+			else
+			{
+				txtSellLabel.text = "分解";
 			}
 		}
 

@@ -83,8 +83,7 @@ namespace Assets.Games.Scripts.game.modules.ghost.views
 
 		private Vector2 _getItemLocation(int i)
 		{
-			m_arPos[i].x += 9999;
-			return m_arPos[i];
+			return new Vector2(m_arPos[i].x + 9999, m_arPos[i].y);
 		}
 	}
 }
