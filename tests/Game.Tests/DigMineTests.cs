@@ -95,7 +95,8 @@ namespace Game.Tests
             Assert.Equal("矿工:1/2", window.txtMiners.text);
             Assert.Equal("bn_jiasu", mine(0).mButton.gameObject.name);
             Assert.Equal("加速", mine(0).mButtonName.text);
-            Assert.Matches(@"^\[00baff\]开采时间\[-\]:0(4:00:00|3:59:\d\d)$", mine(0).txtCD.text);
+            // The client clock counts whole seconds from the login time, so it may trail the server by one.
+            Assert.Matches(@"^\[00baff\]开采时间\[-\]:0(4:00:0[01]|3:59:\d\d)$", mine(0).txtCD.text);
             // 240 minutes left: 240 / 10 * 5
             Assert.Equal("消耗120元宝", mine(0).txtSpeedUpCost.text);
         }
