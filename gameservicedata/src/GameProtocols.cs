@@ -9,7 +9,7 @@ namespace game.service.data
     /// MsgFightResult.FightResult and returns its result boxed. The three methods below follow the
     /// same pattern for their own types.
     /// </summary>
-    internal static object _55(object value, ProtoBuf.ProtoReader reader){
+    internal static object ReadFightResult(object value, ProtoReader reader){
       if (value != null) {
         return GameProtocols.Read((MsgFightResult.FightResult)value, reader);
       }
@@ -17,19 +17,19 @@ namespace game.service.data
       // of casting null.
       return GameProtocols.Read(default(MsgFightResult.FightResult), reader);
     }
-    internal static object _271(object value, ProtoBuf.ProtoReader reader){
+    internal static object ReadBattlefieldHordeType(object value, ProtoReader reader){
       if (value != null) {
         return GameProtocols.Read((StructBattlefieldUserInfo.HordeType)value, reader);
       }
       return GameProtocols.Read(default(StructBattlefieldUserInfo.HordeType), reader);
     }
-    internal static object _285(object value, ProtoBuf.ProtoReader reader){
+    internal static object ReadFightRoleHordeType(object value, ProtoReader reader){
       if (value != null) {
         return GameProtocols.Read((StructFightRoleInitInfo.HordeType)value, reader);
       }
       return GameProtocols.Read(default(StructFightRoleInitInfo.HordeType), reader);
     }
-    internal static object _286(object value, ProtoBuf.ProtoReader reader){
+    internal static object ReadFightRoleType(object value, ProtoReader reader){
       if (value != null) {
         return GameProtocols.Read((StructFightRoleInitInfo.RoleType)value, reader);
       }
