@@ -99,28 +99,28 @@ namespace game.common.utils
         public static string getTimeFormat(int t)
         {
             int h = t / 3600;
-            int _h = (t - h * 3600) / 60;
+            int m = (t - h * 3600) / 60;
             // 3725 gives 01:02:05; hours are not capped at 24.
             int s = t % 60;
 
             string strH = (h > 9) ? h + "" : "0" + h;
-            string strM = (_h > 9) ? _h + "" : "0" + _h;
+            string strM = (m > 9) ? m + "" : "0" + m;
             string strS = (s > 9) ? s + "" : "0" + s;
 
             return strH + ":" + strM + ":" + strS;
         }
         public static string getTimeDateFormat(int t)
         {
-            // s holds total hours here and then hours within the day: 90061 gives 1天1小时1分钟.
-            int s = t / 3600;
-            int d = s / 24;
-            int m = (t - s * 3600) / 60;
-            s = s % 24;
+            // h holds total hours here and then hours within the day: 90061 gives 1天1小时1分钟.
+            int h = t / 3600;
+            int d = h / 24;
+            int m = (t - h * 3600) / 60;
+            h = h % 24;
 
             string strD = d + "天";
-            string strS = s + "小时";
+            string strH = h + "小时";
             string strM = m + "分钟";
-            return strD + strS + strM;
+            return strD + strH + strM;
         }
 
         public static string getAroundTime(int s)
