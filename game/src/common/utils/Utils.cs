@@ -31,8 +31,7 @@ namespace game.common.utils
         {
             string color = getColorByQuality(qty);
             // NGUI colour markup: [rrggbb] opens the colour and [-] restores the previous one.
-            color = "["+color+"]" + strSource + "[-]";
-            return color;
+            return "["+color+"]" + strSource + "[-]";
         }
 
         public static void setScrollPanelPositon(UIPanel pan, float dPos, bool isV = true)
