@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using game.common.consts;
 
 namespace game.common.utils
 {
@@ -74,7 +75,7 @@ namespace game.common.utils
 
         public static string getAttackName(int prof)
         {
-            if (prof == 1)
+            if (prof == (int)ePlatformRole.ZHANSHI)
                 return "物攻";
             else
                 return "魔攻";
