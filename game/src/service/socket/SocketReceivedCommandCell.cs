@@ -75,7 +75,7 @@ namespace game.service.socket
         private int _getIntBy4Bytes(byte p1, byte p2, byte p3, byte p4)
         {
             // p1 is the least significant byte.
-            return (int)(p1 + (p2 << 8) + (p3 << 16) + (p4 << 24));
+            return p1 + (p2 << 8) + (p3 << 16) + (p4 << 24);
         }
 
         public override T getData<T>()
