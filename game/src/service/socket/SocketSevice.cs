@@ -251,8 +251,8 @@ public class SocketSevice
 
     private void _onDeicdeRetry(int button, object objParams)
     {
-        // Only button ids 2 and 4 retry; any other button just closes the dialog.
-        if (button == 2 || button == 4)
+        // Only an OK button retries; any other button just closes the dialog.
+        if (button == MsgBox.ASK_OK || button == MsgBox.ALERT_OK)
         {
             connect();
         }
