@@ -78,7 +78,7 @@ namespace game.modules.config.models
 
         public void loadInitConfig()
         {
-            HTTPSevice.Instance.loadData("http://203.0.113.10/config.json", HTTPSevice.DataType.JSON, _onInitConfigLoaded,"cover");
+            HTTPSevice.Instance.loadData("http://203.0.113.10/config.json", HTTPSevice.DataType.JSON, _onInitConfigLoaded,LoadingType.COVER);
 
             //首次则请求更新
             if(PlayerPrefs.GetInt("setup")!=1){
@@ -132,14 +132,14 @@ namespace game.modules.config.models
             if (!bNeverLocal && File.Exists(urlDbFile))
             {
 				NGUIDebug.Log ("ConfigModel . loadDBConfig 直接取用本地数据");
-                sendCommand<ShowLoadingCommand>(new LoadingVO(1, 100, "readLocalDBConfig", "读取本地配置缓存", "bar", null));
+                sendCommand<ShowLoadingCommand>(new LoadingVO(1, 100, "readLocalDBConfig", "读取本地配置缓存", LoadingType.BAR, null));
                 _startReadLocalDB(urlDbFile);
             }
             else
             {
 				NGUIDebug.Log ("ConfigModel . loadDBConfig 本地未存在或者bNeverLocal=" + bNeverLocal + "，去服务器上拉取");
                 HTTPSevice.Instance.loadData(m_strDbUrl, HTTPSevice.DataType.BIN, _onDBLoaded);
-                sendCommand<ShowLoadingCommand>(new LoadingVO(1, 100, "loadDBConfig", "loadDBConfig", "bar", null));
+                sendCommand<ShowLoadingCommand>(new LoadingVO(1, 100, "loadDBConfig", "loadDBConfig", LoadingType.BAR, null));
             }
         }
 

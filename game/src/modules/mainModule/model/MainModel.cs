@@ -262,14 +262,14 @@ namespace game.modules.mainModule.model {
             addSocketCallBack(SocketCommands.SYNC_ARENA_POINT, _onRoleArenaPoint);       // 角色竞技点
 
             // 购买银币
-            addSocketCallBack(505, _MsgBuyCoinResult);
+            addSocketCallBack(SocketCommands.BUY_COIN_DATA, _MsgBuyCoinResult);
 
 			//CDKey
-			addSocketCallBack (1010, _onExchangeCDKey);
+			addSocketCallBack (SocketCommands.EXCHANGE_CDKEY, _onExchangeCDKey);
 
-            // 139 only receives VIP pushes; 140 is also the id requestGetRechargeInfo sends on.
-            addSocketCallBack(139, _onVIPInfo);
-            addSocketCallBack(140, _onRecharge);
+            // VIP_INFO only receives VIP pushes; RECHARG is also the id requestGetRechargeInfo sends on.
+            addSocketCallBack(SocketCommands.VIP_INFO, _onVIPInfo);
+            addSocketCallBack(SocketCommands.RECHARG, _onRecharge);
             //初始化状态
             int b =  PlayerPrefs.GetInt("mainCity");
             MainCityPart.setInitState(b);
@@ -300,7 +300,7 @@ namespace game.modules.mainModule.model {
             m_dicFunLevel.Add(17, 27);
             m_dicFunLevel.Add(18, 30);
             m_dicFunLevel.Add(15, 34);
-            m_dicFunLevel.Add(27, 34);
+            m_dicFunLevel.Add((int)game.common.consts.ePlatBottomFunID.GodMonster, 34);
             m_dicFunLevel.Add(33, 37);
         }
 
@@ -340,7 +340,7 @@ namespace game.modules.mainModule.model {
         public void requestGetRechargeInfo() {
             MsgGetPayRecorderData msgReq = new MsgGetPayRecorderData();
             msgReq.CharacterId = roleInfo.CharacterId;
-            sendSocket(140, msgReq);
+            sendSocket(SocketCommands.RECHARG, msgReq);
         }
 
         private void _onRecharge(SocketReceivedCommandCell cell) {
@@ -480,7 +480,7 @@ namespace game.modules.mainModule.model {
         {
             MsgBuyCoinData data = new MsgBuyCoinData();
             data.CharacterId = roleId;
-            sendSocket(505, data);
+            sendSocket(SocketCommands.BUY_COIN_DATA, data);
         }
 
         private void _MsgBuyCoinResult(SocketCommandCell cell) {
@@ -576,7 +576,7 @@ namespace game.modules.mainModule.model {
 			MsgConvertCDKeyData data = new MsgConvertCDKeyData ();
 			data.CharacterId = roleId;
 			data.CDKey = strKey;
-			sendSocket (1010, data);
+			sendSocket (SocketCommands.EXCHANGE_CDKEY, data);
 		}
         #endregion
 		public override void dispose() {

@@ -1,4 +1,5 @@
 using game.common.commands;
+using game.common.consts;
 using game.common.model;
 using game.modules.loginModule.models;
 using game.modules.mainModule.model;
@@ -7,6 +8,7 @@ using game.modules.platform.consts;
 using game.service;
 using game.service.consts;
 using game.service.data;
+using game.service.protocols;
 using game.service.socket;
 using game.utils;
 using System.Collections;
@@ -68,7 +70,7 @@ namespace game.modules.platform.model
 			// platform exit dialog once.
 			EnterFrame.Instance.add(new EnterFrame.CallBackDelegate(_loopCheck), null);
 			// Message 905 is an account notice; the socket is closed with the server's text.
-			addSocketCallBack(905, new SocketSevice.SocketCallBackDelegate(_onAccountError));
+			addSocketCallBack(SocketCommands.ACCOUNT_ERROR, new SocketSevice.SocketCallBackDelegate(_onAccountError));
 		}
 		
 		private void _onAccountError(SocketReceivedCommandCell cell)
@@ -139,7 +141,7 @@ namespace game.modules.platform.model
 
 		public void loginPlat()
 		{
-			sendCommand<ShowLoadingCommand>(new LoadingVO(0f, 1f, "loginPlat", "loginPlat", "cover", null));
+			sendCommand<ShowLoadingCommand>(new LoadingVO(0f, 1f, "loginPlat", "loginPlat", LoadingType.COVER, null));
 			// The SDK login waits for the next frame so the loading cover is drawn first; the
 			// handler removes itself so it runs only once.
 			EnterFrame.Instance.add(new EnterFrame.CallBackDelegate(_doLoginPlat), null);
