@@ -4,6 +4,7 @@ using game.common.vo;
 using game.modules.config.models;
 using game.modules.loginModule.commands;
 using game.modules.mainModule.commands;
+using game.modules.platform.consts;
 using game.modules.platform.model;
 using game.service.data;
 using game.service.protocols;
@@ -64,7 +65,7 @@ namespace game.modules.loginModule.models
             login_name = name;
             login_pasw = pass;
             m_objServer = server;
-            bool isDev = m_platModel.getCurrentPlatform() == "dev";
+            bool isDev = m_platModel.getCurrentPlatform() == Platform.DEV;
 
             //获取DB文件
             this.mvcCharge.fetchModel<ConfigModel>().loadDBConfig(m_objServer, isDev);
@@ -77,7 +78,7 @@ namespace game.modules.loginModule.models
         {
             NGUIDebug.Log(System.DateTime.Now.ToLocalTime() + " LoginModel 数据库准备完毕");
 
-            if (m_platModel.getCurrentPlatform() == "dev")
+            if (m_platModel.getCurrentPlatform() == Platform.DEV)
             {
                 connectServer();
             }
@@ -111,7 +112,7 @@ namespace game.modules.loginModule.models
                 m_lgData = new MsgLoginData();
                 m_lgData.UserAccount = login_name;
                 m_lgData.UserPassWord = login_pasw;
-                if (m_platModel.getCurrentPlatform() != "dev")
+                if (m_platModel.getCurrentPlatform() != Platform.DEV)
                 {
                     m_lgData.PlatformId = m_platModel.platId;
                     m_lgData.UCPlatform = new StrucPlatformUC();

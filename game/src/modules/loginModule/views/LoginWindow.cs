@@ -3,6 +3,7 @@ using game.common.utils;
 using game.modules.config.models;
 using game.modules.loginModule.commands;
 using game.modules.loginModule.models;
+using game.modules.platform.consts;
 using game.modules.platform.model;
 using UnityEngine;
 using teltabex.display;
@@ -45,7 +46,7 @@ namespace game.modules.loginModule.views
             ConfigModel config = mvcCharge.fetchModel<ConfigModel>();
             PlatformModel pm = mvcCharge.fetchModel<PlatformModel>();
             string currentPlat = pm.getCurrentPlatform();
-            if (currentPlat == "dev")
+            if (currentPlat == Platform.DEV)
             {
                 spPublish.gameObject.SetActive(false);
                 spTest.gameObject.SetActive(true);

@@ -7,6 +7,7 @@ using game.service.socket;
 using System;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
+using game.modules.platform.consts;
 using game.modules.platform.model;
 using game.modules.mainModule.commands;
 using game.modules.battle.views.scripts;
@@ -39,14 +40,14 @@ namespace game.modules.mainModule.model {
         }
 
         private void _onDeicdeRetry(int button, System.Object objParams) {
-            // Only button 4 starts a retry; any other button closes the dialog without
+            // Only the alert's OK button starts a retry; any other button closes the dialog without
             // reconnecting.
-            if (button == 4) {
+            if (button == MsgBox.ALERT_OK) {
                 SocketSevice.Instance.setConnectedCallBack(_onConnect);
                 m_platModel.isRelogin = true;
                 // On "dev" it connects straight away; other platforms log in to the platform
                 // first, and onPlatLogin then opens the socket.
-                if (m_platModel.getCurrentPlatform() == "dev") {
+                if (m_platModel.getCurrentPlatform() == Platform.DEV) {
                     SocketSevice.Instance.connect();
                 } else {
                     m_platModel.loginPlat();
@@ -74,7 +75,7 @@ namespace game.modules.mainModule.model {
             SocketSevice.Instance.setConnectedCallBack(null);
             m_lgData = m_platModel.loginData;
             //运营部分添加
-            if (m_platModel.getCurrentPlatform() != "dev") {
+            if (m_platModel.getCurrentPlatform() != Platform.DEV) {
                 m_lgData.PlatformId = m_platModel.platId;
                 m_lgData.UCPlatform = new StrucPlatformUC();
                 m_lgData.UCPlatform.Sid = m_platModel.platUserLoginId;
