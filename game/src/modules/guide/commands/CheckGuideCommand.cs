@@ -23,8 +23,7 @@ namespace game.modules.guide.commands
 
         public override void execute(object param)
         {
-            GuideModel mGuideModel = mvcCharge.fetchModel<GuideModel>();
-            mGuideModel.tryTriggerGuide();
+            mvcCharge.fetchModel<GuideModel>().tryTriggerGuide();
 
             base.execute(param);
         }

@@ -60,11 +60,9 @@ namespace game.modules.loginModule.models
         /// <param name="pass"></param>
         public void requestLogin( string name, string pass)
         {
-            Hashtable server = serverForLogin;
-
             login_name = name;
             login_pasw = pass;
-            m_objServer = server;
+            m_objServer = serverForLogin;
             bool isDev = m_platModel.getCurrentPlatform() == Platform.DEV;
 
             //获取DB文件
@@ -170,18 +168,18 @@ namespace game.modules.loginModule.models
         ///  请求创建角色
         /// </summary>
         /// <param name="id"> id=profession </param>
-        public void requestCreateRole(int id, string strName, int m_nSex)
+        public void requestCreateRole(int id, string strName, int nSex)
         {
             MsgNewPlayerData mpd = new MsgNewPlayerData();
             mpd.UserId = m_msgLogin.UserId;
             mpd.Profession = id;
             mpd.NickName = strName;
-            mpd.Sex = m_nSex; ;
+            mpd.Sex = nSex;
             var roles = mvcCharge.fetchModel<CRoleDBModel>().getCollection();
             foreach (var item in roles)
             {
                 CRoleVO vo = (CRoleVO)item.Value;
-                if (vo.sex == m_nSex && vo.profession == id)
+                if (vo.sex == nSex && vo.profession == id)
                 {
                     mpd.Figure = vo.id;
 

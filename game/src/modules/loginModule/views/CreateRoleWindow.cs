@@ -65,8 +65,7 @@ namespace game.modules.loginModule.views
             {
                 case "BnStart":
 
-                    string player_name = txtName.text;
-                    mvcCharge.fetchModel<LoginModel>().requestCreateRole(getCurrentIndex(), player_name, m_nSex);
+                    mvcCharge.fetchModel<LoginModel>().requestCreateRole(getCurrentIndex(), txtName.text, m_nSex);
                     break;
                 case "BnRandom":
                     _reandomName();
@@ -81,10 +80,10 @@ namespace game.modules.loginModule.views
         {
             CRandomNameDBModel model = mvcCharge.fetchModel<CRandomNameDBModel>();
 
-            int m_num = UnityEngine.Random.Range(1, model.counts);
-            CRandomNameVO name1 = model.getCRandomNameVO(m_num);
-            m_num = UnityEngine.Random.Range(1, model.counts);
-            CRandomNameVO name2 = model.getCRandomNameVO(m_num);
+            int nameId = UnityEngine.Random.Range(1, model.counts);
+            CRandomNameVO name1 = model.getCRandomNameVO(nameId);
+            nameId = UnityEngine.Random.Range(1, model.counts);
+            CRandomNameVO name2 = model.getCRandomNameVO(nameId);
 
             txtName.text = name1.familyName + name2.name;
 
@@ -111,8 +110,7 @@ namespace game.modules.loginModule.views
 
         private void Toggle()
         {
-            bool result = UIToggle.current.value;
-            if (result)
+            if (UIToggle.current.value)
             {
                 setSex(1);
             }

@@ -25,8 +25,7 @@ namespace game.modules.mainModule.views {
             // param must be a boxed int help id; null or any other type makes the cast throw.
             CHelpVO cHelpVO = mvcCharge.fetchModel<CHelpDBModel>().getCHelpVO((int)param);
 			//替换%n%
-			string material = cHelpVO.description.Replace("%n%","\n\n");
-			getChildComponentByName<UILabel>("txtDesc").text = material;
+			getChildComponentByName<UILabel>("txtDesc").text = cHelpVO.description.Replace("%n%","\n\n");
             
         }
     }
