@@ -150,9 +150,9 @@ namespace game.modules.config.models
             m_threadDecodeDB.Start(strDbFile);
         }
 
-        private void _readLocalDB( object obj )
+        private void _readLocalDB( object objFile )
         {
-            string strFile = obj.ToString();
+            string strFile = objFile.ToString();
             try
             {
                 string strJson = File.ReadAllText(strFile);

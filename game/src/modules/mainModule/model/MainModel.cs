@@ -271,8 +271,7 @@ namespace game.modules.mainModule.model {
             addSocketCallBack(SocketCommands.VIP_INFO, _onVIPInfo);
             addSocketCallBack(SocketCommands.RECHARG, _onRecharge);
             //初始化状态
-            int b =  PlayerPrefs.GetInt("mainCity");
-            MainCityPart.setInitState(b);
+            MainCityPart.setInitState(PlayerPrefs.GetInt("mainCity"));
         }
 
         private void _initFunctionOpenLevel() {
@@ -314,7 +313,7 @@ namespace game.modules.mainModule.model {
             // interval.
             m_nLastCheckFpsTime = ServerTime.getServerTime();
             
-            // 2000 ms delay; the true argument is passed as the timer's repeat flag.
+            // 2000 ms delay; repeat count 0 ticks until stopped, and true starts the timer at once.
             m_timerFps = WTimerManager.Instance.createTimer(1000 * 2, 0, true, call);
         }
 
@@ -323,7 +322,7 @@ namespace game.modules.mainModule.model {
             int nOffTime = nCurTime - m_nLastCheckFpsTime;
             // Server time is in whole seconds, so with a 2000 ms delay this alerts when fewer than
             // 2 seconds passed between ticks, meaning the local clock is running fast.
-            if (nOffTime < (long)(m_timerFps.delay / 1000)) {
+            if (nOffTime < m_timerFps.delay / 1000) {
                 MsgBox.alert("[ff0000]检测到游戏运行速度异常过快，请退出游戏重新进入！[-]", "[ff0000]警告[-]", _decideQuit);
             }
 
@@ -506,18 +505,18 @@ namespace game.modules.mainModule.model {
                 CSystemConfigVO item = mvcCharge.fetchModel<StoreModel>().GetExpendTimesInfo(3);//得到货币库中的信息
                 // Coins per purchase grow 1500 per level from 20000 at level 1, e.g. level 11
                 // gives 10*1500+20000 = 35000.
-                int num = (level - 1) * 1500 + 20000;//根据等级得到的现在银币
+                int coins = (level - 1) * 1500 + 20000;//根据等级得到的现在银币
                 // Remaining purchases today are the VIP level's buyMoney minus those already used.
                 int maxTimes = mvcCharge.fetchModel<CvipDBModel>().getCvipVO(roleInfo.VipLevel).buyMoney - BuyCoinTimes;
                 string nextMoonyhasUseYuanBao = mvcCharge.fetchModel<StoreModel>().GetExpendDicToString(3, BuyCoinTimes + 1);//根据基础配置得出花费元宝
                 string word = string.Format("购买[ff9812]{0}[-]银币需消耗[ff9812]{1}[-]\n你确定要购买[ff9812]{2}[-]银币?\n\n你当前的VIP等级是[ff9812]{4}[-]，今日还可购买[ff9812]{3}[-]次",
-                    num, nextMoonyhasUseYuanBao, num, maxTimes, vipInfo.Level);
+                    coins, nextMoonyhasUseYuanBao, coins, maxTimes, vipInfo.Level);
                 return word;
             };
             data.mSureFunl = () =>
             {
                 // Sends the request only; the reply is handled in _MsgBuyCoinResult.
-                request_MsgBuyCoinData(); ;//购买银币
+                request_MsgBuyCoinData();//购买银币
             };
             data.rememberkey = ExpendGoldTipWindow.DataType.Buy_Coin;
             this.sendCommand<OpenWindowCommand>(new WindowVO("ExpendGoldTipWindow", data));

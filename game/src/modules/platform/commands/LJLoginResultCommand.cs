@@ -56,9 +56,9 @@ namespace game.modules.platform.commands
 			else
 			{
 				string failtips = (string)json["failtips"];
-				string customparams2 = (string)json["customparams"];
+				string customparams = (string)json["customparams"];
 				NGUIDebug.Log(new object[]{
-					"棱镜登录失败 failtips:" + failtips + " customparmas:" + customparams2
+					"棱镜登录失败 failtips:" + failtips + " customparmas:" + customparams
 				});
 				mvcCharge.fetchModel<PlatformModel>().onPlatLoginFailed();
 			}
