@@ -12,8 +12,8 @@ namespace game.modules.loginModule.commands
         {
             LoginWindow loginWin = (LoginWindow)mvcCharge.fetchView("LoginWindow");
             loginWin.dispose();
-            CreateRoleWindow cmw = (CreateRoleWindow)mvcCharge.fetchView("CreateRoleWindow");
-            cmw.show();
+            CreateRoleWindow roleWindow = (CreateRoleWindow)mvcCharge.fetchView("CreateRoleWindow");
+            roleWindow.show();
             base.execute(param);
         }
     }
