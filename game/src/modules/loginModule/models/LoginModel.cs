@@ -4,6 +4,7 @@ using game.common.vo;
 using game.modules.config.models;
 using game.modules.loginModule.commands;
 using game.modules.mainModule.commands;
+using game.modules.platform.consts;
 using game.modules.platform.model;
 using game.service.data;
 using game.service.protocols;
@@ -59,12 +60,10 @@ namespace game.modules.loginModule.models
         /// <param name="pass"></param>
         public void requestLogin( string name, string pass)
         {
-            Hashtable server = serverForLogin;
-
             login_name = name;
             login_pasw = pass;
-            m_objServer = server;
-            bool isDev = m_platModel.getCurrentPlatform() == "dev";
+            m_objServer = serverForLogin;
+            bool isDev = m_platModel.getCurrentPlatform() == Platform.DEV;
 
             //获取DB文件
             this.mvcCharge.fetchModel<ConfigModel>().loadDBConfig(m_objServer, isDev);
@@ -77,7 +76,7 @@ namespace game.modules.loginModule.models
         {
             NGUIDebug.Log(System.DateTime.Now.ToLocalTime() + " LoginModel 数据库准备完毕");
 
-            if (m_platModel.getCurrentPlatform() == "dev")
+            if (m_platModel.getCurrentPlatform() == Platform.DEV)
             {
                 connectServer();
             }
@@ -111,7 +110,7 @@ namespace game.modules.loginModule.models
                 m_lgData = new MsgLoginData();
                 m_lgData.UserAccount = login_name;
                 m_lgData.UserPassWord = login_pasw;
-                if (m_platModel.getCurrentPlatform() != "dev")
+                if (m_platModel.getCurrentPlatform() != Platform.DEV)
                 {
                     m_lgData.PlatformId = m_platModel.platId;
                     m_lgData.UCPlatform = new StrucPlatformUC();
@@ -169,18 +168,18 @@ namespace game.modules.loginModule.models
         ///  请求创建角色
         /// </summary>
         /// <param name="id"> id=profession </param>
-        public void requestCreateRole(int id, string strName, int m_nSex)
+        public void requestCreateRole(int id, string strName, int nSex)
         {
             MsgNewPlayerData mpd = new MsgNewPlayerData();
             mpd.UserId = m_msgLogin.UserId;
             mpd.Profession = id;
             mpd.NickName = strName;
-            mpd.Sex = m_nSex; ;
+            mpd.Sex = nSex;
             var roles = mvcCharge.fetchModel<CRoleDBModel>().getCollection();
             foreach (var item in roles)
             {
                 CRoleVO vo = (CRoleVO)item.Value;
-                if (vo.sex == m_nSex && vo.profession == id)
+                if (vo.sex == nSex && vo.profession == id)
                 {
                     mpd.Figure = vo.id;
 
