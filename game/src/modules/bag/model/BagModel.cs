@@ -59,8 +59,8 @@ namespace game.modules.bag.model
 			this.addSocketCallBack(SocketCommands.BAG_INFO, this._onBagDataReceived);
 			this.addSocketCallBack(SocketCommands.USE_ITEM, this._onItemUsed);
 			this.addSocketCallBack(SocketCommands.SELL_ITEM, this._onItemSelled);
-			this.addSocketCallBack(504, this._MsgExtendPackageResult);
-			this.addSocketCallBack(138, this._syncBagItem);
+			this.addSocketCallBack(SocketCommands.BAG_EXTENDPACKAGE_DATA, this._MsgExtendPackageResult);
+			this.addSocketCallBack(SocketCommands.SYNC_BAGITEM, this._syncBagItem);
 		}
 
 		public void requestInitBagInfo()
@@ -327,7 +327,7 @@ namespace game.modules.bag.model
 		{
 			var msg = new MsgExtendPackageData();
 			msg.CharacterId = m_mainModel.roleId;
-			this.sendSocket(504, msg);
+			this.sendSocket(SocketCommands.BAG_EXTENDPACKAGE_DATA, msg);
 		}
 
 		/// <summary>
