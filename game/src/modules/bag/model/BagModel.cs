@@ -148,7 +148,7 @@ namespace game.modules.bag.model
 		{
 			var petModel = this.mvcCharge.fetchModel<CPetTemplateDBModel>();
 			Dictionary<int, ObjectVO> dicCollection = petModel.getCollection();
-			bool b = CanExchangeGhost;
+			bool previous = CanExchangeGhost;
 			this.CanExchangeGhost = false;
 			foreach (var kv in dicCollection)
 			{
@@ -159,7 +159,7 @@ namespace game.modules.bag.model
 					break;
 				}
 			}
-			if (b != CanExchangeGhost)
+			if (previous != CanExchangeGhost)
 			{
 				this.updateBinding("CanExchangeGhost");
 			}
@@ -172,14 +172,14 @@ namespace game.modules.bag.model
 		}
 		/// <summary>
 		/// Sets the flag when the item is held at all. It notifies and returns true only when that
-		/// changes the flag from b.
+		/// changes the flag from previous.
 		/// </summary>
-		private bool _checkGodMonsterFoodEnough(int id, bool b)
+		private bool _checkGodMonsterFoodEnough(int id, bool previous)
 		{
 			if (this.getItemCounts(id) > 0)
 			{
 				this.GodMonsterFood = true;
-				if (b != GodMonsterFood)
+				if (previous != GodMonsterFood)
 				{
 					this.updateBinding("GodMonsterFood");
 					return true;
@@ -372,12 +372,12 @@ namespace game.modules.bag.model
 			{
 				this.allEquips.Add(vo);
 				// BlessValue is the sum of the wish values, e.g. [3, 5, 2] gives 10.
-				int j = 0;
+				int blessValue = 0;
 				foreach (int wv in it.ItemWishValues)
 				{
-					j += wv;
+					blessValue += wv;
 				}
-				vo.BlessValue = j;
+				vo.BlessValue = blessValue;
 				// Equips with no base attribute throw on index 0. The catch keeps one bad item
 				// from stopping the whole load.
 				try
@@ -409,12 +409,12 @@ namespace game.modules.bag.model
 				return;
 			}
 			vo.info = it;
-			int j = 0;
+			int blessValue = 0;
 			foreach (int w in it.ItemWishValues)
 			{
-				j += w;
+				blessValue += w;
 			}
-			vo.BlessValue = j;
+			vo.BlessValue = blessValue;
 
 		}
 		/// <summary>
@@ -454,13 +454,12 @@ namespace game.modules.bag.model
 			{
 				EquipPosition = 8;
 			}
-            int a = Profession;
             List<BagItemVO> els = new List<BagItemVO>();
             if (this.allEquips != null)
             {
                 foreach (BagItemVO eq in this.allEquips)
                 {
-                    if (eq.cdata.professionRequire == 0 || eq.cdata.professionRequire == a)
+                    if (eq.cdata.professionRequire == 0 || eq.cdata.professionRequire == Profession)
                     {
                         if (eq.cdata.bodyType == EquipPosition)
                         {
