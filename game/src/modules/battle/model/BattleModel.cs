@@ -391,16 +391,16 @@ namespace game.modules.battle.model
 			bool bClearNextMapTip = true;
 			if(m_nextMap != null)
 			{
-				// temp keeps the finished battle's target after m_nextMap is cleared, so the type
-				// checks below still see it.
-				StartMapBattleVO temp = m_nextMap;
+				// finishedMap keeps the finished battle's target after m_nextMap is cleared, so the
+				// type checks below still see it.
+				StartMapBattleVO finishedMap = m_nextMap;
 
 				// A world boss target is kept in m_nextMap, so the next requestBattle fights the
 				// world boss again; every other type is consumed by one battle.
 				if(m_nextMap.battleType != StartMapBattleVO.TYPE_WroldBoss)
 					m_nextMap = null;
 				
-				if(temp.battleType == StartMapBattleVO.TYPE_BossBattle)
+				if(finishedMap.battleType == StartMapBattleVO.TYPE_BossBattle)
 				{
 					m_mainModel.fightBossTimes = msg.FightBossTimes;
 					
@@ -410,7 +410,7 @@ namespace game.modules.battle.model
 						// called, which then sends the held-back request once.
 						m_bNeedLockMapInfo = true;
 					}
-				}else if(temp.battleType == StartMapBattleVO.TYPE_HeroTower)
+				}else if(finishedMap.battleType == StartMapBattleVO.TYPE_HeroTower)
 				{
 					// Records the layer just fought before a win moves m_CurrentHeroLayer on, so
 					// views can show the fought layer.
@@ -430,16 +430,16 @@ namespace game.modules.battle.model
 							// the next battle climbs the next layer.
 							if(heroAutoFighting)
 							{
-								m_nextMap = temp;
+								m_nextMap = finishedMap;
 								bClearNextMapTip = false;
 								nextMapTip = "下一场挑战武神塔:【第" + m_CurrentHeroLayer + "层】";
 							}
 						}
 					}
-				}else if(temp.battleType == StartMapBattleVO.TYPE_TeamBattle)
+				}else if(finishedMap.battleType == StartMapBattleVO.TYPE_TeamBattle)
 				{
 					mvcCharge.fetchModel<DragonCityModel>().requestTeamFightInfo();
-				}else if(temp.battleType == StartMapBattleVO.TYPE_BeastFam)
+				}else if(finishedMap.battleType == StartMapBattleVO.TYPE_BeastFam)
 				{
 					mvcCharge.fetchModel<GodMonsterModel>().requestBeastFam();
 				}
@@ -830,26 +830,26 @@ namespace game.modules.battle.model
 		 */		
 		public uint getWaittingTime(int battleType, bool win, int nRounds)
 		{
-			int nVipId;
+			int nRowId;
 			if(battleType == StartMapBattleVO.TYPE_ArenaVsBattle)
 			{
-				nVipId = 1001;
+				nRowId = 1001;
 			}else if(battleType == StartMapBattleVO.TYPE_WroldBoss)
 			{
-				nVipId = 1002;
+				nRowId = 1002;
 			}else
 			{
 				// Level-based rows come in steps of 10: levels 1 to 10 read row 10, level 11 reads
 				// row 20, level 25 reads row 30.
-				nVipId = (m_mainModel.roleInfo.Level - 1)/10 * 10  + 10;
+				nRowId = (m_mainModel.roleInfo.Level - 1)/10 * 10  + 10;
 			}
 			
 			int nResult;
-			CBattleTimeVO vo = m_battleTimeDB.getCBattleTimeVO(nVipId);
+			CBattleTimeVO vo = m_battleTimeDB.getCBattleTimeVO(nRowId);
 			
 			// Only the level rows, below 1000, scale with rounds; arena (1001) and world boss
 			// (1002) always use their base time.
-			if(nVipId < 1000)
+			if(nRowId < 1000)
 			{
 				if(nRounds == vo.baseRounds)
 				{
@@ -906,8 +906,8 @@ namespace game.modules.battle.model
 				}
 			}else
 			{
-				StartMapBattleVO vo1 = _getBattleStartVO(isBoss,voMap);
-				this.sendCommand<StartMapBattleCommand>(vo1);
+				StartMapBattleVO vo = _getBattleStartVO(isBoss,voMap);
+				this.sendCommand<StartMapBattleCommand>(vo);
 			}
 		}
 		
@@ -927,11 +927,11 @@ namespace game.modules.battle.model
 			}
 		}
 		
-		private StartMapBattleVO _getBattleStartVO(bool p, BattleMapVO data)
+		private StartMapBattleVO _getBattleStartVO(bool isBoss, BattleMapVO data)
 		{
 			StartMapBattleVO vo = new StartMapBattleVO();
 			vo.battleMap = data;
-			if(p)
+			if(isBoss)
 			{
 				vo.battleType = StartMapBattleVO.TYPE_BossBattle;
 			}else
