@@ -1,3 +1,4 @@
+using game.common.consts;
 using game.modules.mainModule.model;
 using game.modules.roleModule.model.vo;
 using game.modules.roleModule.view;
@@ -19,7 +20,7 @@ namespace game.modules.roleModule.commands
 		public override void execute(object param)
 		{
 			MainModel model = mvcCharge.fetchModel<MainModel>();
-			int result = model.checkFunctionIsOpen(27);
+			int result = model.checkFunctionIsOpen((int)ePlatBottomFunID.GodMonster);
 			if (result > 0)
 			{
 				PopUpTextManager.getInstance().add("[FF2F2F]" + "开放等级：" + result + "级[-]");
