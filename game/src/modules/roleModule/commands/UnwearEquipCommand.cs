@@ -1,7 +1,6 @@
 using game.modules.bag.model;
 using game.modules.bag.model.vo;
 using game.modules.roleModule.model;
-using game.service.data;
 using teltabex.mvc;
 
 namespace game.modules.roleModule.commands
@@ -15,7 +14,6 @@ namespace game.modules.roleModule.commands
 		public override void execute(object param)
 		{
 			BagItemVO equip = param as BagItemVO;
-			SturctItemInfo info = equip.info;
 			RoleModel model = mvcCharge.fetchModel<RoleModel>();
 			// Type 1 is for the player, with -1 as the role id; type 2 is for the selected pet's
 			// role. Other types send nothing.
