@@ -64,7 +64,7 @@ namespace game.modules.dragonCity.models
 			timerCallBack.onRunning = _timeUpdate;
 			// One-second tick for the recovery countdown. It runs only while attempts are below
 			// the maximum.
-			m_CDTime = new WTimer(0x3E8, 0, false, timerCallBack);
+			m_CDTime = new WTimer(1000, 0, false, timerCallBack);
 		}
 
 		public void requestTeamFightInfo()
@@ -176,7 +176,7 @@ namespace game.modules.dragonCity.models
 
             StartMapBattleVO vo = new StartMapBattleVO();
             // Battle type 7 is the team-fight battle handled by StartMapBattleCommand.
-            vo.battleType = 7;
+            vo.battleType = StartMapBattleVO.TYPE_TeamBattle;
 			vo.teamDifficulty = difficulty;
 			vo.teamMember = fightMemberIds;
 			vo.teamGuanKa = mapId;
@@ -203,12 +203,12 @@ namespace game.modules.dragonCity.models
 		}
 		private void _calcLeftCD()
 		{
-			int timeNum = this.DragonCityInfo.TeamFightRecoveryStartTime;
+			int startTime = this.DragonCityInfo.TeamFightRecoveryStartTime;
 			int nowTime = ServerTime.getServerTime();
-			int leftTime = nowTime - timeNum;
+			int elapsedTime = nowTime - startTime;
 			// One attempt recovers every 3600 s after the recovery start time. For example, 3000 s
 			// elapsed leaves 600 s.
-			leftCDTime = Math.Max(0, 60*60 - leftTime);
+			leftCDTime = Math.Max(0, 60*60 - elapsedTime);
 		}
 		
 		public override void dispose()
