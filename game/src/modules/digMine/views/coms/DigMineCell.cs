@@ -61,7 +61,7 @@ namespace game.modules.digMine.views.coms
             timerCallBack.onRunning = _TimeUpdate;
             // Fires every 1000 ms. Once the countdown reaches zero, _TimeUpdate stops the timer
             // itself.
-            mWTimer = new WTimer(0x3E8, 0, false, timerCallBack);
+            mWTimer = new WTimer(1000, 0, false, timerCallBack);
         }
 
         /// <summary>
@@ -71,11 +71,10 @@ namespace game.modules.digMine.views.coms
         private void _TimeUpdate(object para)
         {
             doneFlag.visible = false;
-            int timeNum = this.mData.info.MineTime;
+            int startTime = this.mData.info.MineTime;
             int nowTime = ServerTime.getServerTime();
-            // This is the time elapsed since mining started, not the time left, because MineTime
-            // is the start timestamp.
-            int leftTime = nowTime - timeNum;
+            // MineTime is the start timestamp, so this is the time elapsed since mining started.
+            int elapsedTime = nowTime - startTime;
 
             int takeTime = 0;
             // Time types 1 and 2 pick the first two interval columns. Any other value falls back
@@ -97,7 +96,7 @@ namespace game.modules.digMine.views.coms
             takeTime *= 60;
             // Clamped at zero so a mine finished while offline shows as done instead of going
             // negative.
-            m_leftTime = Math.Max(0, takeTime - leftTime);
+            m_leftTime = Math.Max(0, takeTime - elapsedTime);
             if (m_leftTime == 0)
             {
                 this.txtCD.gameObject.SetActive(false);
@@ -134,12 +133,12 @@ namespace game.modules.digMine.views.coms
             base._updateUI(objParam);
             doneFlag.visible = false;
             MineInfoVO data = (MineInfoVO)objParam;
-            var tmpdata = data.cdata;
+            var template = data.cdata;
 
-            var des = mItemModel.getCEquipmentVO(tmpdata.dropItemTempId);
-            mName.text = "[fece6e]" + tmpdata.name + "[-]";
-            this.txtDrop.text = "[2aafe7]产出：[-]" + des.name;
-            this.mIcon.spriteName = tmpdata.icon;
+            var dropItem = mItemModel.getCEquipmentVO(template.dropItemTempId);
+            mName.text = "[fece6e]" + template.name + "[-]";
+            this.txtDrop.text = "[2aafe7]产出：[-]" + dropItem.name;
+            this.mIcon.spriteName = template.icon;
             if(data.isOpen)
             {
                 // mData must be set before _TimeUpdate runs, because the timer reads it.
@@ -184,7 +183,7 @@ namespace game.modules.digMine.views.coms
                 this.mButton.gameObject.SetActive(false);
                 this.txtSpeedUpCost.text = string.Empty;
                 // A locked mine shows its unlock level in the CD label and hides all actions.
-                this.txtCD.text = "[ff0000]采矿等级" + tmpdata.level + "级开启[-]";
+                this.txtCD.text = "[ff0000]采矿等级" + template.level + "级开启[-]";
                 bn_Bomb.visible = false;
                 doneFlag.visible = false;
             }
