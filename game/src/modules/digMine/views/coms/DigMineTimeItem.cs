@@ -38,8 +38,8 @@ namespace game.modules.digMine.views.coms
                 CMiningBombDBModel mCMiningBombDBModel = mvcCharge.fetchModel<CMiningBombDBModel>();
                 // The bomb table key is bombID * 100 plus the mine id offset from 10000000. For
                 // example, bomb 5 on mine 10000003 gives 503. The same key is sent on click.
-                var minngBom = mCMiningBombDBModel.getCMiningBombVO(data.bombID*100+(data.id-10000000));
-                this.getChildComponentByName<UILabel>("bomb/Label").text = "获得[00ff00]" + minngBom.dropName + "[-]"+minngBom.dropCount;
+                var miningBomb = mCMiningBombDBModel.getCMiningBombVO(data.bombID*100+(data.id-10000000));
+                this.getChildComponentByName<UILabel>("bomb/Label").text = "获得[00ff00]" + miningBomb.dropName + "[-]"+miningBomb.dropCount;
                 return;
             }
             this.bomb.visible = false;
