@@ -73,13 +73,13 @@ namespace game.modules.palaistra.views.comp
 			{
 				return;
 			}
-			StrucRoleAthleticRankingInfo myInfo = objParam as StrucRoleAthleticRankingInfo;
+			StrucRoleAthleticRankingInfo rankInfo = objParam as StrucRoleAthleticRankingInfo;
 			// Assumes the data is a StrucRoleAthleticRankingInfo with an Enemy set; any other type
 			// fails here.
-			StructRoleSimpleInfo roleInfo = myInfo.Enemy;
+			StructRoleSimpleInfo roleInfo = rankInfo.Enemy;
 			m_roleID = roleInfo.Id;
 			mIcon.spriteName = get_mRoleIcon(roleInfo.Profession,roleInfo.Sex);
-			mPaiming.text = "排名："+myInfo.AthleticRanking;
+			mPaiming.text = "排名："+rankInfo.AthleticRanking;
 			mZhanli.text = "总战力："+roleInfo.FightPower;
 			mName.text = "LV."+roleInfo.Level+" "+roleInfo.RoleName;
 			this.visible = false;
