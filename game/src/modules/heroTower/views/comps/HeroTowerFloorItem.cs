@@ -41,23 +41,23 @@ namespace game.modules.heroTower.views.comps
                 return;
             }
 
-            CFightTowerVO _mData = data as CFightTowerVO;
-            txtFloor.text = _mData.id + "层";
+            CFightTowerVO floorVO = data as CFightTowerVO;
+            txtFloor.text = floorVO.id + "层";
 
             fightUI.gameObject.SetActive(true);
             flagFinished.gameObject.SetActive(false);
             getChildByName("fightUI/txtRewardFlag").visible = false;
-            if (_mData.id == mHeroTowerModel.CurrentTowerLayer)
+            if (floorVO.id == mHeroTowerModel.CurrentTowerLayer)
             {//当前可挑战
-                if (_mData.id == mHeroTowerModel.MaxCanFightTowerLayer && mHeroTowerModel.MaxCanFightTowerLayer == mHeroTowerModel.MaxTowerLayer)
+                if (floorVO.id == mHeroTowerModel.MaxCanFightTowerLayer && mHeroTowerModel.MaxCanFightTowerLayer == mHeroTowerModel.MaxTowerLayer)
                 {//已全部通关
                     txtTitle.text = "累积奖励";
                     roleIconBG.gameObject.SetActive(false);
                     roleIcon.gameObject.SetActive(false);
                     spTitleBg.color = new UnityEngine.Color(0xD1 / 255.0f, 0x5a / 255.0f, 0x1a / 255.0f);
-                    txtRewards.text = string.Format("[FECE6E]经验：[-]{0}\n银币：{1}", _mData.fastFightExp, _mData.fastFightMoney);
+                    txtRewards.text = string.Format("[FECE6E]经验：[-]{0}\n银币：{1}", floorVO.fastFightExp, floorVO.fastFightMoney);
                     txtRewards2.gameObject.SetActive(true);
-                    txtRewards2.text = "升品石:" + _mData.fastFightItemCount;
+                    txtRewards2.text = "升品石:" + floorVO.fastFightItemCount;
                     if (mHeroTowerModel.HasGetReward)
                     {//已领取
                         bnGetWard.visible = false;
@@ -76,11 +76,11 @@ namespace game.modules.heroTower.views.comps
                     roleIcon.gameObject.SetActive(true);
                     spTitleBg.color = new UnityEngine.Color(0x00 / 255.0f, 0x5e / 255.0f, 0x56 / 255.0f);
                     roleIcon.spriteName = get_mRoleIcon(mMainModel.roleInfo.Profession, mMainModel.roleInfo.Sex);
-                    txtRewards.text = string.Format("[FECE6E]经验：[-]{0}\n银币：{1}", _mData.dropExp, _mData.dropMoney);
-                    if (_mData.dropItemCount2 > 0)
+                    txtRewards.text = string.Format("[FECE6E]经验：[-]{0}\n银币：{1}", floorVO.dropExp, floorVO.dropMoney);
+                    if (floorVO.dropItemCount2 > 0)
                     {
                         txtRewards2.gameObject.SetActive(true);
-                        txtRewards2.text = "升品石:" + _mData.dropItemCount2;
+                        txtRewards2.text = "升品石:" + floorVO.dropItemCount2;
                     }
                     else
                     {
@@ -89,17 +89,17 @@ namespace game.modules.heroTower.views.comps
                     bnGetWard.visible = false;
                 }
             }
-            else if (_mData.id > mHeroTowerModel.CurrentTowerLayer)
+            else if (floorVO.id > mHeroTowerModel.CurrentTowerLayer)
             {//未挑战
                 txtTitle.text = "本关奖励";
                 roleIconBG.gameObject.SetActive(false);
                 roleIcon.gameObject.SetActive(false);
                 spTitleBg.color = new UnityEngine.Color(0x00 / 255.0f, 0x5e / 255.0f, 0x56 / 255.0f);
-                txtRewards.text = string.Format("[FECE6E]经验：[-]{0}\n银币：{1}", _mData.dropExp, _mData.dropMoney);
-                if (_mData.dropItemCount2 > 0)
+                txtRewards.text = string.Format("[FECE6E]经验：[-]{0}\n银币：{1}", floorVO.dropExp, floorVO.dropMoney);
+                if (floorVO.dropItemCount2 > 0)
                 {
                     txtRewards2.gameObject.SetActive(true);
-                    txtRewards2.text = "升品石:" + _mData.dropItemCount2;
+                    txtRewards2.text = "升品石:" + floorVO.dropItemCount2;
                 }
                 else
                 {
@@ -108,17 +108,17 @@ namespace game.modules.heroTower.views.comps
                 bnGetWard.visible = false;
                 flagFinished.gameObject.SetActive(false);
             }
-            else if (_mData.id == mHeroTowerModel.CurrentTowerLayer - 1)
+            else if (floorVO.id == mHeroTowerModel.CurrentTowerLayer - 1)
             {//已经通过，扫荡显示
                 txtTitle.text = "累积奖励";
                 roleIconBG.gameObject.SetActive(false);
                 roleIcon.gameObject.SetActive(false);
                 spTitleBg.color = new UnityEngine.Color(0xD1 / 255.0f, 0x5a / 255.0f, 0x1a / 255.0f);
-                txtRewards.text = string.Format("[FECE6E]经验：[-]{0}\n银币：{1}", _mData.fastFightExp, _mData.fastFightMoney);
-                if (_mData.fastFightItemCount > 0)
+                txtRewards.text = string.Format("[FECE6E]经验：[-]{0}\n银币：{1}", floorVO.fastFightExp, floorVO.fastFightMoney);
+                if (floorVO.fastFightItemCount > 0)
                 {
                     txtRewards2.gameObject.SetActive(true);
-                    txtRewards2.text = "升品石:" + _mData.fastFightItemCount;
+                    txtRewards2.text = "升品石:" + floorVO.fastFightItemCount;
                 }
                 else
                 {
@@ -145,24 +145,24 @@ namespace game.modules.heroTower.views.comps
 
         private string getAwardStr(CFightTowerVO mdata)
         {
-            string str = "  角色经验：" + mdata.dropExp + "\n  银币：" + mdata.dropMoney + "\n";
+            string award = "  角色经验：" + mdata.dropExp + "\n  银币：" + mdata.dropMoney + "\n";
             CEquipmentDBModel eqModel = mvcCharge.fetchModel<CEquipmentDBModel>();//装备数据
             if (mdata.dropItemTempleteId1 != 0)
             {
                 CEquipmentVO itemVo = eqModel.getCEquipmentVO(mdata.dropItemTempleteId1);
-                str += "  " + Utils.getRichColorTextByQuality(itemVo.name + "x" + mdata.dropItemCount1, mdata.dropItemQuailty1);
+                award += "  " + Utils.getRichColorTextByQuality(itemVo.name + "x" + mdata.dropItemCount1, mdata.dropItemQuailty1);
             }
             if (mdata.dropItemTempleteId2 != 0)
             {
                 CEquipmentVO itemVo = eqModel.getCEquipmentVO(mdata.dropItemTempleteId2);
-                str += "  " + Utils.getRichColorTextByQuality(itemVo.name + "x" + mdata.dropItemCount2, mdata.dropItemQuailty2);
+                award += "  " + Utils.getRichColorTextByQuality(itemVo.name + "x" + mdata.dropItemCount2, mdata.dropItemQuailty2);
             }
             if (mdata.dropItemTempleteId3 != 0)
             {
                 CEquipmentVO itemVo = eqModel.getCEquipmentVO(mdata.dropItemTempleteId3);
-                str += "  " + Utils.getRichColorTextByQuality(itemVo.name + "x" + mdata.dropItemCount3, mdata.dropItemQuailty3);
+                award += "  " + Utils.getRichColorTextByQuality(itemVo.name + "x" + mdata.dropItemCount3, mdata.dropItemQuailty3);
             }
-            return str;
+            return award;
 
         }
 
