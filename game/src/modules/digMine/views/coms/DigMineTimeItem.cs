@@ -33,8 +33,7 @@ namespace game.modules.digMine.views.coms
                 this.bomb.visible = true;
                 this.m_bombCount = mvcCharge.fetchModel<BagModel>().getItemCounts(data.bombID);
                 var equip = mvcCharge.fetchModel<CEquipmentDBModel>().getCEquipmentVO(data.bombID);
-                string name = equip.name;
-                this.getChildComponentByName<UILabel>("bomb/txtName").text = "[fece6e]"+name + "[-]x" + this.m_bombCount;
+                this.getChildComponentByName<UILabel>("bomb/txtName").text = "[fece6e]"+equip.name + "[-]x" + this.m_bombCount;
                 CMiningBombDBModel mCMiningBombDBModel = mvcCharge.fetchModel<CMiningBombDBModel>();
                 // The bomb table key is bombID * 100 plus the mine id offset from 10000000. For
                 // example, bomb 5 on mine 10000003 gives 503. The same key is sent on click.
@@ -74,13 +73,11 @@ namespace game.modules.digMine.views.coms
                     PopUpTextManager.getInstance().add("[FF0000]炸弹数量不够！[-]");
                     return;
                 }
-                var mDigMineModel = mvcCharge.fetchModel<DigMineModel>();
-                mDigMineModel.request_MsgBombMineData(vo.bombID * 100 + (vo.id - 10000000));
+                mvcCharge.fetchModel<DigMineModel>().request_MsgBombMineData(vo.bombID * 100 + (vo.id - 10000000));
             }
             else
             {
-                var mDigMineModel = mvcCharge.fetchModel<DigMineModel>();
-                mDigMineModel.request_MsgStartMineData(vo.id, vo.timeType);
+                mvcCharge.fetchModel<DigMineModel>().request_MsgStartMineData(vo.id, vo.timeType);
             }
 
             // The window closes after either request is sent, without waiting for the server
