@@ -257,18 +257,16 @@ namespace game.modules.sociaty.model
 			this.addSocketCallBack(SocketCommands.SOCIETY_SIGN_IN ,_onSignIn);
 			this.addSocketCallBack(SocketCommands.SOCIETY_OPENGUID_DINNER ,_MsgOpenGuildDinnerResult);
 			this.addSocketCallBack(SocketCommands.SOCIETY_GETGUILD_DINNER ,_MsgGetGuildDinnerResult);
-			// Raw command numbers are used where SocketCommands has no named constant. The
-			// matching send calls below use the same numbers, so both sides must change together.
-			this.addSocketCallBack(5118 ,_onNewDinner);
+			this.addSocketCallBack(SocketCommands.SOCIETY_NEW_DINNER ,_onNewDinner);
 			this.addSocketCallBack(SocketCommands.SOCIETY_JOINGUILD_DINNER ,_MsgJoinGuildDinnerResult);
-			this.addSocketCallBack(116 ,_MsgSyncContributeResult);
-			this.addSocketCallBack(5114 ,_MsgGetGuildRankingResult);
-			this.addSocketCallBack(5117 ,_MsgOperateJoinGuildResult);
-			this.addSocketCallBack(5115 ,_MsgSyncGuildRequestResult);
-			this.addSocketCallBack(5116 ,_MsgSyncGuildRequestBackResult);
-			this.addSocketCallBack(5120,_onGuildFightDetailInfo);
-			this.addSocketCallBack(5121,_onGuildFightSyncInfo);
-			this.addSocketCallBack(5119,_onGuildFightOperateResult);
+			this.addSocketCallBack(SocketCommands.SOCIETY_CONTRIBUTION_VALUE ,_MsgSyncContributeResult);
+			this.addSocketCallBack(SocketCommands.SOCIETY_GUILDRANKING_DATA ,_MsgGetGuildRankingResult);
+			this.addSocketCallBack(SocketCommands.GUILD_OPERATEJOIN_DATA ,_MsgOperateJoinGuildResult);
+			this.addSocketCallBack(SocketCommands.SYNC_GUILDREQUEST_DATA ,_MsgSyncGuildRequestResult);
+			this.addSocketCallBack(SocketCommands.SYNC_GUILDREQUESTBACK_DATA ,_MsgSyncGuildRequestBackResult);
+			this.addSocketCallBack(SocketCommands.GUILD_FIGHT_DETAIL_INFO,_onGuildFightDetailInfo);
+			this.addSocketCallBack(SocketCommands.GUILD_FIGHT_SYNC_INFO,_onGuildFightSyncInfo);
+			this.addSocketCallBack(SocketCommands.GUILD_FIGHT_OPERATE,_onGuildFightOperateResult);
 
 			// The initial guild requests are only sent when the role already belongs to a guild.
 			// Otherwise societyInfo stays null until one is created or joined.
@@ -789,7 +787,7 @@ namespace game.modules.sociaty.model
 		{
 			MsgGetGuildRankingData data = new MsgGetGuildRankingData();
 			data.CharacterId = CharacterId;
-			sendSocket(5114, data);
+			sendSocket(SocketCommands.SOCIETY_GUILDRANKING_DATA, data);
 		}
 		private void _MsgGetGuildRankingResult(SocketCommandCell cell)
 		{
@@ -899,7 +897,7 @@ namespace game.modules.sociaty.model
 			data.CharacterId = CharacterId;
 			data.OperateChaId = PlayerId;
 			data.OperateCode = Operate;
-			sendSocket(5117, data);
+			sendSocket(SocketCommands.GUILD_OPERATEJOIN_DATA, data);
 		}
 		
 		private void _MsgOperateJoinGuildResult(SocketCommandCell cell)
@@ -942,7 +940,7 @@ namespace game.modules.sociaty.model
 			MsgOperationGuildFightData data = new MsgOperationGuildFightData();
 			data.OperationId = typeID;
 			data.CharacterId = CharacterId;
-			sendSocket(5119,data);
+			sendSocket(SocketCommands.GUILD_FIGHT_OPERATE,data);
 		}
 
 		private void _onGuildFightOperateResult(SocketReceivedCommandCell cell)
@@ -1005,7 +1003,7 @@ namespace game.modules.sociaty.model
 		{
 			MsgRequestGuildFightInfoData data = new MsgRequestGuildFightInfoData();
 			data.CharacterId = CharacterId;
-			sendSocket(5121, data);
+			sendSocket(SocketCommands.GUILD_FIGHT_SYNC_INFO, data);
 		}
 		private void _onGuildFightSyncInfo(SocketReceivedCommandCell cell)
 		{
@@ -1032,7 +1030,7 @@ namespace game.modules.sociaty.model
 		{
 			MsgRequestGuildFightAgainstData data = new MsgRequestGuildFightAgainstData();
 			data.CharacterId = CharacterId;
-			sendSocket(5120, data);
+			sendSocket(SocketCommands.GUILD_FIGHT_DETAIL_INFO, data);
 		}
 		private void _onGuildFightDetailInfo(SocketReceivedCommandCell cell)
 		{
