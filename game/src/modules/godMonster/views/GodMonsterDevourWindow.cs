@@ -108,8 +108,8 @@ namespace game.modules.godMonster.views
 
                 setItemCellView(item1, bagItemVO1, item1CData);
 
-                // Slot 2 always holds the fixed item 500053, whatever the beast type.
-                bagItemVO2 = mBagModel.getItemByCid(500053);
+                // Slot 2 always holds the common food, whatever the beast type.
+                bagItemVO2 = mBagModel.getItemByCid(GodMonsterModel.COMMON_FOOD);
                 if (bagItemVO2 != null)
                 {
                     item2CData = bagItemVO2.cdata;
@@ -117,7 +117,7 @@ namespace game.modules.godMonster.views
                 else
                 {
                     CEquipmentDBModel mCEquipmentDBModel = mvcCharge.fetchModel<CEquipmentDBModel>();
-                    item2CData = mCEquipmentDBModel.getCEquipmentVO(500053);
+                    item2CData = mCEquipmentDBModel.getCEquipmentVO(GodMonsterModel.COMMON_FOOD);
                 }
                 setItemCellView(item2, bagItemVO2, item2CData);
 

@@ -54,7 +54,7 @@ namespace game.modules.godMonster.views.comp
             GodMonsterModel mGodMonsterModel = mvcCharge.fetchModel<GodMonsterModel>();
             mAtt.text = mGodMonsterModel.GetGodMonsterAtt(mData.Attribute.Type, mData.Attribute.HaveTwoValue, mData.Attribute.MinValue, mData.Attribute.MaxValue);
             // The red dot is hidden by default and shown when the beast's own food is in the bag,
-            // or when eats remain and item 500053 is in the bag, the same conditions the feeding
+            // or when eats remain and the common food is in the bag, the same conditions the feeding
             // window checks.
             getChildByName("new").visible = false;
 
@@ -65,7 +65,7 @@ namespace game.modules.godMonster.views.comp
                 getChildByName("new").visible = true;
                 return;
             }
-            else if (mData.EatItemETimes > 0 && bagModel.getItemCounts(500053) > 0)
+            else if (mData.EatItemETimes > 0 && bagModel.getItemCounts(GodMonsterModel.COMMON_FOOD) > 0)
             {
                 getChildByName("new").visible = true;
                 return;
