@@ -81,7 +81,7 @@ namespace game.modules.godMonster.model
 
 			WTimerCallBack timerCallBack = new WTimerCallBack();
 			timerCallBack.onRunning = _timeUpdate;
-			m_timer = new WTimer(0x3E8, 0, false, timerCallBack);
+			m_timer = new WTimer(1000, 0, false, timerCallBack);
 
 			// The badge needs both states from the start.
 			request_MsgGetGodBeastData();
@@ -217,12 +217,12 @@ namespace game.modules.godMonster.model
 		private void _checkCd()
 		{
 			bool hasBoss = beastFam.BeastSummonId > 0 || beastFam.BeastRefreshId > 0;
-			bool b = beastFam.BeastBossStats == 3
+			bool cd = beastFam.BeastBossStats == 3
 				|| (hasBoss && beastFam.BeastBossStats != 4 && m_leftFightTime <= 0)
 				|| ((!hasBoss || beastFam.BeastBossStats == 4) && beastFam.BeastFamTimes > 0);
-			if (b != CdFlag)
+			if (cd != CdFlag)
 			{
-				CdFlag = b;
+				CdFlag = cd;
 				updateBinding("newFlag");
 			}
 		}
@@ -235,15 +235,15 @@ namespace game.modules.godMonster.model
 		{
 			if (myGodMonsterInfo == null)
 				return;
-			bool b = false;
+			bool hasFood = false;
 			foreach (StructGodBeast beast in new StructGodBeast[] { myGodMonsterInfo.AzureDragon, myGodMonsterInfo.WhiteTiger, myGodMonsterInfo.VermilionBird, myGodMonsterInfo.BlackTortoise })
 			{
 				if (m_bagModel.getItemCounts(getMonsterFood(beast.GodBeastType)) > 0 || (beast.EatItemETimes > 0 && m_bagModel.getItemCounts(COMMON_FOOD) > 0))
-					b = true;
+					hasFood = true;
 			}
-			if (b != foodFlag)
+			if (hasFood != foodFlag)
 			{
-				foodFlag = b;
+				foodFlag = hasFood;
 				updateBinding("newFlag");
 			}
 		}
