@@ -75,8 +75,7 @@ namespace game.modules.godMonster.views
             if (mdata != null)
             {
                 // 图标
-                string legendGroupTxt = mGodMonsterModel.getGodMonsterIconStr(mdata.GodBeastType);
-                mGodMonsterIcon.spriteName = legendGroupTxt;
+                mGodMonsterIcon.spriteName = mGodMonsterModel.getGodMonsterIconStr(mdata.GodBeastType);
 
                 mCurrentLevelAtt.text = mGodMonsterModel.GetGodMonsterAtt( mdata.Attribute.Type, mdata.Attribute.HaveTwoValue, mdata.Attribute.MinValue, mdata.Attribute.MaxValue);
 
@@ -171,7 +170,7 @@ namespace game.modules.godMonster.views
                 return;
             }
             // The beast type sent with the request comes from the show data, while the
-            // remaining-count check uses m_golbBeastInfo as set by refresh.
+            // remaining-count check uses m_godBeastInfo as set by refresh.
             StructGodBeast VOData = dataFromShow as StructGodBeast;
             switch (objTarget.name)
             {
@@ -266,8 +265,8 @@ namespace game.modules.godMonster.views
             GodMonsterModel GodMonsterModel = mvcCharge.fetchModel<GodMonsterModel>();
             List<BagItemVO> allItemList = GodMonsterModel.GetGodMonsterDevourItemList(VOData.GodBeastType, -1);
             ItemSelectWindow mWindow = (ItemSelectWindow)mvcCharge.fetchView("ItemSelectWindow");
-            // Opens the selector with 6 as its first value, the current selection and every
-            // candidate item; -1 is passed to the model as given.
+            // Opens the selector for at most 6 items, with the current selection and every
+            // candidate item (-1: the model lists them all).
             mWindow.setData(6, mEatItemList, allItemList, new ItemSelectWindow.SelecteItemsCallback(onCallback));
         }
 
