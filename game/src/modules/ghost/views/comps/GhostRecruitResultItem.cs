@@ -29,7 +29,7 @@ namespace game.modules.ghost.views.comps
 		protected override void Awake()
 		{
 			base.Awake();
-			// Parks the cell far off-screen (x + 99999) so it is not seen at its slot before its
+			// Parks the cell far off-screen (x = 99999) so it is not seen at its slot before its
 			// turn to animate.
 			this.x = 99999;
 		}
