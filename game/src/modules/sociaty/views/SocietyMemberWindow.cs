@@ -84,14 +84,14 @@ namespace game.modules.sociaty.views
                 List<StructGuildMemberInfo> lis = md.MemberResult.Member;
                 // Find returns null when the player's roleId is not in the member list, and the
                 // next line reads GuildJob from that result.
-                StructGuildMemberInfo smallJob = lis.Find((aaa) => { return aaa.CharacterId == mvcCharge.fetchModel<MainModel>().roleId; });
+                StructGuildMemberInfo myInfo = lis.Find((m) => { return m.CharacterId == mvcCharge.fetchModel<MainModel>().roleId; });
                 // Job 2 may not leave while other members remain; as the only member, leaving
                 // disbands the clan, so only the prompt text differs.
-                if (smallJob.GuildJob == 2 && md.MemberResult.Member.Count > 1)
+                if (myInfo.GuildJob == 2 && md.MemberResult.Member.Count > 1)
                 {
                     PopUpTextManager.getInstance().add("盟主退盟前，请禅让盟主职位");
                 }
-                else if (smallJob.GuildJob == 2 && md.MemberResult.Member.Count == 1)
+                else if (myInfo.GuildJob == 2 && md.MemberResult.Member.Count == 1)
                 {
                     MsgBox.ask("你确定要解散血盟吗？", "温馨提示", _onsureQuit);
                 }
