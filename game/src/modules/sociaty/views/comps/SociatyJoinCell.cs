@@ -48,9 +48,8 @@ namespace game.modules.sociaty.views.comps
 			}
 			
 			List<StructUserRequestGuild> guilds = mvcCharge.fetchModel<SociatyModel>().myRequestedSociaties;
-			UISprite txt = this.getChildComponentByName<UISprite>("bnJoin");
 			// A guild we have already applied to shows bnJoin1 in place of the join button.
-			if (guilds.Find(delegate(StructUserRequestGuild obj) {return obj.GuildId == dt.GuildId;})!=null)
+			if (guilds.Find(delegate(StructUserRequestGuild req) {return req.GuildId == dt.GuildId;})!=null)
 			{
 				getChildObjectByName("bnJoin").SetActive(false);
 				getChildObjectByName("bnJoin1").SetActive(true);
