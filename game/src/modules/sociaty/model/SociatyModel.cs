@@ -724,8 +724,8 @@ namespace game.modules.sociaty.model
 			if(id == 0 || qly == 0 || cnt == 0 )
 				return ;
 
-			CEquipmentVO temp = m_equipDB.getCEquipmentVO (id);
-			string tipStr = temp.name;
+			CEquipmentVO equip = m_equipDB.getCEquipmentVO (id);
+			string tipStr = equip.name;
 
 			// Produces "name" + "x" + count, for example "Sword" and 3 give "Swordx3".
 			tipStr += "x"+cnt;
@@ -837,13 +837,13 @@ namespace game.modules.sociaty.model
 				requestedJoinMySociatyUsers = resData.RequestInfo;
 				// Applicants are ordered by ReTime ascending, so the oldest application is listed
 				// first. This list also drives hasRequests and the badge.
-				requestedJoinMySociatyUsers.Sort((StructGuildRequestInfo aaa, StructGuildRequestInfo bbb) =>
+				requestedJoinMySociatyUsers.Sort((StructGuildRequestInfo a, StructGuildRequestInfo b) =>
 				                                 {
-					if (aaa.ReTime > bbb.ReTime)
+					if (a.ReTime > b.ReTime)
 					{
 						return 1;
 					}
-					else if (aaa.ReTime < bbb.ReTime)
+					else if (a.ReTime < b.ReTime)
 					{
 						return -1;
 					}
