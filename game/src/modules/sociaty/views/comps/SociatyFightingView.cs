@@ -352,7 +352,7 @@ namespace game.modules.sociaty.views.comps
 		/// </summary>
 		void _playHit(object who)
 		{
-			int m_move = 30;
+			int offset = 30;
 			if ((int) who == 0)
 			{
 				if (m_currentTarget == null)
@@ -375,27 +375,27 @@ namespace game.modules.sociaty.views.comps
 			switch(timerCountMov)
 			{
 			case 0:
-				m_move = - m_move;
+				offset = - offset;
 				break;
 			case 1:
-				m_move -= (int) (m_move * 0.2f);
+				offset -= (int) (offset * 0.2f);
 				break;
 			case 2:
-				m_move = - (m_move - (int) (m_move * 0.4f));
+				offset = - (offset - (int) (offset * 0.4f));
 				break;
 			case 3:
-				m_move -= (int) (m_move * 0.6f);
+				offset -= (int) (offset * 0.6f);
 				break;
 			case 4:
-				m_move = - (m_move - (int) (m_move * 0.8f));
+				offset = - (offset - (int) (offset * 0.8f));
 				break;
 			case 5:
-				m_move = 0;
+				offset = 0;
 				break;
 			}
-			m_currentTarget.x = m_currentTargetVector.x + m_move;
+			m_currentTarget.x = m_currentTargetVector.x + offset;
 			timerCountMov ++;
-			if (m_move == 0)
+			if (offset == 0)
 			{ 
 				m_currentTarget = null;
 				EnterFrame.Instance.remove(_playHit);
@@ -411,14 +411,14 @@ namespace game.modules.sociaty.views.comps
 			{
 				// Attack lunges toward the opponent by 50 px over 0.1 s, and _onStartRotationEnd
 				// plays it back.
-				ap = avatarMe.gameObject.GetComponent<TweenPosition>() as TweenPosition;
+				ap = avatarMe.gameObject.GetComponent<TweenPosition>();
 				to = m_locationMe;
 				from = m_locationMe;
 				to.x += 50;
 			}
 			else
 			{
-				ap = avatarEnemy.gameObject.GetComponent<TweenPosition>() as TweenPosition;
+				ap = avatarEnemy.gameObject.GetComponent<TweenPosition>();
 				to = m_locationEnemy;
 				from = m_locationEnemy;
 				to.x -= 50;
