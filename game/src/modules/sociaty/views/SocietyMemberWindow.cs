@@ -106,7 +106,7 @@ namespace game.modules.sociaty.views
         {
             // Only button 2 sends the exit request and closes the window; any other button leaves
             // everything unchanged.
-            if (button == 2)
+            if (button == MsgBox.ASK_OK)
             {
                 md.request_MsgExitGuildData();
                 hide();

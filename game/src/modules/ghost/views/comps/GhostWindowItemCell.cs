@@ -139,7 +139,7 @@ namespace game.modules.ghost.views.comps
 		private void _askBack(int button, object objParams)
 		{
 			// Button 2 is the confirm choice; any other button cancels.
-			if (button == 2)
+			if (button == MsgBox.ASK_OK)
 				_sureResolve();
 		}
 
