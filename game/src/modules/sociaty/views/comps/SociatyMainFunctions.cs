@@ -34,7 +34,7 @@ namespace game.modules.sociaty.views.comps
 				this.sendCommand<OpenWindowCommand>(new WindowVO("SociatyFeastWindow", null));
 				break;
 			case "bnShop":
-				// 5 is passed to StoreWindow as its window data.
+				// Opens the shop of type 5, the guild shop.
 				this.sendCommand<OpenWindowCommand>(new WindowVO("StoreWindow", 5));
 				break;
 			case "bnSkill":
