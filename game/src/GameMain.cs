@@ -27,7 +27,6 @@ using game.modules.skillModule.views;
 using game.modules.sociaty.views;
 using game.modules.sociaty.views.comps;
 using game.modules.store.views;
-using Assets.Games.Scripts.game.modules.ghost.views;
 
 namespace game
 {

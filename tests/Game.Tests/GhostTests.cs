@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Assets.Games.Scripts.game.modules.ghost.views;
 using game.modules.bag.model;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;

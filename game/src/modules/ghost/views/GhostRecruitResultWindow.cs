@@ -7,7 +7,7 @@ using teltabex.components;
 using teltabex.display;
 using teltabex.mvc;
 
-namespace Assets.Games.Scripts.game.modules.ghost.views
+namespace game.modules.ghost.views
 {
 	/// <summary>
 	/// 幽灵招募结果弹窗
