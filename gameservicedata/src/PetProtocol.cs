@@ -234,7 +234,7 @@ namespace game.service.data
 		}
 		/// <summary>
 		/// Not marked packed, so each skill id goes out with its own key. For example, three ids 5,
-		/// 7 and 9 cost six bytes: key 0xC8 0x01 for field 25 is two bytes per element, plus one
+		/// 7 and 9 cost nine bytes: key 0xC8 0x01 for field 25 is two bytes per element, plus one
 		/// byte per value, giving 3 × 3 = 9 bytes in all.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(25, Name=@"Passivityskills", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -689,7 +689,7 @@ namespace game.service.data
 	{
 		private int _CharacterId = default(int);
 		/// <summary>
-		/// The Templet/Tempet spellings differ between messages. Each Name string must stay as
+		/// The Templet/Temlet spellings differ between messages. Each Name string must stay as
 		/// written for its own message.
 		/// </summary>
 		private int _PetTempletId = default(int);

@@ -658,8 +658,8 @@ public class MsgFinishRoleTaskResult : IExtensible
     private int _AwardGuildExp = 0;
     private readonly List<StructMailItem> _AwardItems = new List<StructMailItem>();
     /// <summary>
-    /// The declaration order of the backing fields differs from tag order. Only the ProtoMember
-    /// numbers fix the wire layout.
+    /// Only the ProtoMember numbers fix the wire layout, not the declaration order of the backing
+    /// fields.
     /// </summary>
     private int _AwardAreaPoint = 0;
 

@@ -157,7 +157,7 @@ namespace game.service.data
       }
 
       /// <summary>
-      /// Signed, so a change can be negative; the shown code sets no sign convention.
+      /// Signed, so a change can be negative; this contract sets no sign convention.
       /// </summary>
       private int _FightChangeHp = 0;
       [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"FightChangeHp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

@@ -24,7 +24,7 @@ namespace game.service.data {
 		}
 
 		/// <summary>
-		/// Every member in this file uses DataFormat.TwosComplement, which is plain varint
+		/// Every int member in this file uses DataFormat.TwosComplement, which is plain varint
 		/// encoding. Non-negative values take 1 to 5 bytes, but any negative int takes 10 bytes,
 		/// because it is sign-extended to 64 bits. Example: -1 costs 10 bytes where ZigZag would
 		/// cost 1. Changing the format on an existing tag makes it unreadable to peers that still
