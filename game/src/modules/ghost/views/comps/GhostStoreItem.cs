@@ -83,9 +83,9 @@ namespace game.modules.ghost.views.comps
 					// balance never opens the confirm window.
 					int cost = ((StructShopItemInfo)this.data).Price;
 					MainModel _mainModel = this.mvcCharge.fetchModel<MainModel>();
-					int _petSoul = _mainModel.roleInfo.PetSoul;
+					int _totalGold = _mainModel.roleInfo.PetSoul;
 					ExpendGoldTipWindow.Data _expData = new ExpendGoldTipWindow.Data();
-					if (_petSoul < cost)
+					if (_totalGold < cost)
 					{
 						PopUpTextManager.getInstance().add("[ff0000]魂玉不足[-]");
 						return;
@@ -109,8 +109,8 @@ namespace game.modules.ghost.views.comps
 		{
 			StructShopItemInfo ssi = (StructShopItemInfo)this.data;
 			StoreModel _storeModel = this.mvcCharge.fetchModel<StoreModel>();
-			// Sends the ghost shop type together with the entry id.
-			_storeModel.requset_MsgShopBuyData(GhostStoreWindow.SHOP_TYPE, ssi.Id);
+			// Sends shop type 6 together with the entry id.
+			_storeModel.requset_MsgShopBuyData(6, ssi.Id);
 		}
 	}
 }
